@@ -539,5 +539,46 @@ namespace RalsaRex
         /// </summary>
         [DispId(0xad), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void SetChanAudioDir([In] int ChanID, [In] int AudioDir);
+        public virtual extern event _DGTSIPAPIEvents_OnCallConnectedEventHandler OnCallConnected;
+        public virtual extern event _DGTSIPAPIEvents_OnCallOfferedEventHandler OnCallOffered;
+        public virtual extern event _DGTSIPAPIEvents_OnCallDialingEventHandler OnCallDialing;
+        public virtual extern event _DGTSIPAPIEvents_OnCallRingingEventHandler OnCallRinging;
+        public virtual extern event _DGTSIPAPIEvents_OnCallIdleEventHandler OnCallIdle;
+        public virtual extern event _DGTSIPAPIEvents_OnCallHoldingEventHandler OnCallHolding;
+        public virtual extern event _DGTSIPAPIEvents_OnCallTransferingEventHandler OnCallTransfering;
+        public virtual extern event _DGTSIPAPIEvents_OnAudioPlayDoneEventHandler OnAudioPlayDone;
+        public virtual extern event _DGTSIPAPIEvents_OnAudioRecordDoneEventHandler OnAudioRecordDone;
+        public virtual extern event _DGTSIPAPIEvents_OnAudioStatusEventHandler OnAudioStatus;
+        public virtual extern event _DGTSIPAPIEvents_OnDTMFDoneEventHandler OnDTMFDone;
+        public virtual extern event _DGTSIPAPIEvents_OnDTMFKeyDownEventHandler OnDTMFKeyDown;
+        public virtual extern event _DGTSIPAPIEvents_OnDTMFKeyUpEventHandler OnDTMFKeyUp;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvStatusEventHandler OnRecvStatus;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvRegStatusEventHandler OnRecvRegStatus;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvErrorEventHandler OnRecvError;
+        public virtual extern event _DGTSIPAPIEvents_OnNotifySimpleMsgSummaryEventHandler OnNotifySimpleMsgSummary;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvTimerEventHandler OnRecvTimer;
+        public virtual extern event _DGTSIPAPIEvents_OnVoiceActivityDetectedEventHandler OnVoiceActivityDetected;
+        public virtual extern event _DGTSIPAPIEvents_OnAudioStatusExEventHandler OnAudioStatusEx;
+        public virtual extern event _DGTSIPAPIEvents_OnProxyNewCallSessionEventHandler OnProxyNewCallSession;
+        public virtual extern event _DGTSIPAPIEvents_OnProxyCallSessionStatusEventHandler OnProxyCallSessionStatus;
+        public virtual extern event _DGTSIPAPIEvents_OnProxyCallTransactionEventHandler OnProxyCallTransaction;
+        public virtual extern event _DGTSIPAPIEvents_OnRTPPacketEventHandler OnRTPPacket;
+        public virtual extern event _DGTSIPAPIEvents_OnDetectHumanVoiceDoneEventHandler OnDetectHumanVoiceDone;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvNoAudioEventHandler OnRecvNoAudio;
+        public virtual extern event _DGTSIPAPIEvents_OnProxyUserRegisteredEventHandler OnProxyUserRegistered;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvDXAudioStatusEventHandler OnRecvDXAudioStatus;
+        public virtual extern event _DGTSIPAPIEvents_OnConfAudioStatusEventHandler OnConfAudioStatus;
+        public virtual extern event _DGTSIPAPIEvents_OnConfAudioPlayDoneEventHandler OnConfAudioPlayDone;
+        public virtual extern event _DGTSIPAPIEvents_OnConfAudioRecordDoneEventHandler OnConfAudioRecordDone;
+        public virtual extern event _DGTSIPAPIEvents_OnCallSessionProgressEventHandler OnCallSessionProgress;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvToneDetectedEventHandler OnRecvToneDetected;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvNotifyPresenceEventHandler OnRecvNotifyPresence;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvMessageTextEventHandler OnRecvMessageText;
+        public virtual extern event _DGTSIPAPIEvents_OnRecvMessageTextDeliveredEventHandler OnRecvMessageTextDelivered;
+        public virtual extern event _DGTSIPAPIEvents_OnCallIdleExEventHandler OnCallIdleEx;
+        public virtual extern event _DGTSIPAPIEvents_OnProxyUserSubscribedEventHandler OnProxyUserSubscribed;
+        public virtual extern event _DGTSIPAPIEvents_OnSIPMsgEventHandler OnSIPMsg;
+        public virtual extern event _DGTSIPAPIEvents_OnProxyUserRegisteredExEventHandler OnProxyUserRegisteredEx;
+        public virtual extern event _DGTSIPAPIEvents_OnCallOfferedExEventHandler OnCallOfferedEx;
     }
 }

@@ -2077,12 +2077,33 @@ namespace RalsaRex {
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pContainer));
         }
         
+        ~_DGTSIPAPIEvents_EventProvider() {
+            Cleanup();
+        }
+        
+        /// <summary>
+        /// Unadvises every sink helper still in the list and releases the connection point.
+        /// </summary>
+        private void Cleanup() {
+            lock (this) {
+                if ((m_ConnectionPoint != null)) {
+                    int count = m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    for (; (i < count); i = (i + 1)) {
+                        _DGTSIPAPIEvents_SinkHelper tempSinkHelper = ((_DGTSIPAPIEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                        m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+        }
+        
         public void Dispose() {
             // Runs the finalizer logic directly so the subscriptions are dropped at a known point
             // rather than whenever the garbage collector gets to it.
-            Finalize();
-            // Called after Finalize so the garbage collector does not run the same cleanup a
-            // second time for this instance.
+            Cleanup();
+            // Called after the cleanup so the garbage collector does not run it a second time for
+            // this instance.
             System.GC.SuppressFinalize(this);
         }
     }

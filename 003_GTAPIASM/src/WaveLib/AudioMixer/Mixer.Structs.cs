@@ -319,6 +319,32 @@ namespace WaveLib.AudioMixer
 		public MIXERCONTROL_METRICS Metrics; //metrics as	used by apps
 	} 
 
+	[StructLayout(LayoutKind.Explicit, Size=24)]
+	public struct MIXERCONTROL_BOUNDS
+	{
+		[FieldOffset(0)]
+		public int lMinimum;      // signed minimum for this control
+		[FieldOffset(4)]
+		public int lMaximum;      // signed maximum for this control
+		[FieldOffset(0)]
+		public uint dwMinimum;    // unsigned minimum for this control
+		[FieldOffset(4)]
+		public uint dwMaximum;    // unsigned maximum for this control
+		[FieldOffset(20)]
+		public uint dwReserved_5; // the union is dwReserved[6] long
+	}
+
+	[StructLayout(LayoutKind.Explicit, Size=24)]
+	public struct MIXERCONTROL_METRICS
+	{
+		[FieldOffset(0)]
+		public uint cSteps;       // # of steps between min & max
+		[FieldOffset(0)]
+		public uint cbCustomData; // size in Byte of custom data
+		[FieldOffset(20)]
+		public uint dwReserved_5; // the union is dwReserved[6] long
+	}
+
 	[StructLayout(LayoutKind.Explicit, Pack=2, CharSet=CharSet.Unicode)]
 	public struct MIXERCONTROLDETAILS
 	{
