@@ -134,8 +134,8 @@ namespace WaveLib.AudioMixer
 				MIXERCONTROLDETAILS_UNSIGNED du = new MIXERCONTROLDETAILS_UNSIGNED();
 				du.dwValue = value;
 				Marshal.StructureToPtr(du, pDetails, false);
-				uint flags = (uint) MIXER_OBJECTFLAG.HMIXER | (uint) MIXER_GETCONTROLDETAILSFLAG.VALUE;
 				bool set = function == FuncName.fnMixerSetControlDetails;
+				uint flags = (uint) MIXER_OBJECTFLAG.HMIXER | (set ? (uint) MIXER_SETCONTROLDETAILSFLAG.VALUE : (uint) MIXER_GETCONTROLDETAILSFLAG.VALUE);
 				MMErrors err;
 				if (IntPtr.Size == 8)
 				{
