@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -42,18 +41,6 @@ namespace Tests
             form.Dispose();
         }
 
-        /// <summary>Runs the form's message loop (and so its timer) until cond holds, for 3 s at most.</summary>
-        static bool PumpUntil(Func<bool> cond){
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond()){
-                if (sw.ElapsedMilliseconds > 3000)
-                    return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            return true;
-        }
-
         static bool PortFree(){
             try {
                 using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, PabxPort))) {}
@@ -93,7 +80,7 @@ namespace Tests
             /// <summary>Pumps the form until an answer other than 100 Trying arrives; null if none in 3 s.</summary>
             public string Answer(){
                 string got = null;
-                PumpUntil(() => {
+                Poll.Until(() => {
                     while (got == null && Udp.Available > 0){
                         IPEndPoint from = null;
                         string s = Encoding.ASCII.GetString(Udp.Receive(ref from));
@@ -101,7 +88,7 @@ namespace Tests
                             got = s;
                     }
                     return got != null;
-                });
+                }, Application.DoEvents);
                 return got;
             }
 
@@ -187,14 +174,14 @@ namespace Tests
                 using (Phone phone = new Phone()){
                     string mapped = "<sip:101@127.0.0.1:" + phone.Port + ">";
                     phone.Register("101", "<sip:101@phone101.invalid:5070>", 3600);
-                    Assert.True(PumpUntil(() => Ctl(form, "tb101Status").Text == "Online"));
+                    Assert.True(Poll.Until(() => Ctl(form, "tb101Status").Text == "Online", Application.DoEvents));
                     Assert.Contains("<sip:101@phone101.invalid:5070>", Ctl(form, "tb101At").Text);
                     Assert.Contains(mapped, Ctl(form, "tb101At").Text);
                     Assert.Contains("TestPhone", Ctl(form, "tb101At").Text);
 
                     phone.Register("105", "<sip:105@127.0.0.1:" + phone.Port + ">", 3600);
                     phone.Register("101", mapped, 0);
-                    Assert.True(PumpUntil(() => Ctl(form, "tb101Status").Text == "Offline"));
+                    Assert.True(Poll.Until(() => Ctl(form, "tb101Status").Text == "Offline", Application.DoEvents));
                     Assert.Equal("", Ctl(form, "tb101At").Text);
                     // 105 came first and changed no row.
                     foreach (string tb in new[] { "tb102Status", "tb102At", "tb103Status", "tb103At", "tb104Status", "tb104At" })
@@ -213,7 +200,7 @@ namespace Tests
                 using (Phone phone = new Phone()){
                     phone.Register("101", "<sip:101@phone101.invalid:5070>", 3600);
                     Assert.StartsWith("SIP/2.0 200", phone.Answer());
-                    Assert.True(PumpUntil(() => Ctl(form, "tb101Status").Text == "Online"));
+                    Assert.True(Poll.Until(() => Ctl(form, "tb101Status").Text == "Online", Application.DoEvents));
 
                     phone.Send("INVITE", "101", "Contact: <sip:200@127.0.0.1:" + phone.Port + ">\r\n");
                     string answer = phone.Answer();
@@ -244,8 +231,8 @@ namespace Tests
                     // Any other number is offered to a channel, whose state the env's base handling keeps.
                     phone.Send("INVITE", "555", contact);
                     Assert.StartsWith("SIP/2.0 180", phone.Answer());
-                    Assert.True(PumpUntil(() => Array.Exists(form.env.m_pChans,
-                        c => c.ch_status == GTAPIASM.GTAPI_CHANNEL_STATE.OFFERED && c.callee_num.Contains("555"))));
+                    Assert.True(Poll.Until(() => Array.Exists(form.env.m_pChans,
+                        c => c.ch_status == GTAPIASM.GTAPI_CHANNEL_STATE.OFFERED && c.callee_num.Contains("555")), Application.DoEvents));
                 }
             } finally {
                 Free(form);
@@ -271,7 +258,7 @@ namespace Tests
                 Click(form, "btnExit");
                 Assert.Null(form.env);
                 Assert.True(PortFree());
-                Assert.True(PumpUntil(() => form.IsDisposed));
+                Assert.True(Poll.Until(() => form.IsDisposed, Application.DoEvents));
             } finally {
                 Free(form);
             }
@@ -280,7 +267,7 @@ namespace Tests
             Form1 stopped = ShowForm();
             try {
                 Click(stopped, "btnExit");
-                Assert.True(PumpUntil(() => stopped.IsDisposed));
+                Assert.True(Poll.Until(() => stopped.IsDisposed, Application.DoEvents));
             } finally {
                 Free(stopped);
             }

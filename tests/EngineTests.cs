@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
-using System.Threading;
 using GTAPIASM;
 using Xunit;
 
@@ -31,33 +30,6 @@ namespace Tests
             public override void On_RecvStatus(int chBegin, int chEnd, int chStatus) { Events.Add("Status " + chBegin + " " + chStatus); }
         }
 
-        static Env Create(int port, int chans)
-        {
-            Env env = new Env();
-            env.CreateEnv();
-            env.CFG_SetValue("gtsrv.sip.ip.port", port.ToString());
-            env.CFG_SetValue("gtsrv.sip.channum.per.span", chans.ToString());
-            return env;
-        }
-
-        static void Free(GTAPIEnv env)
-        {
-            env.StopServer();
-            env.DestroyEnv();
-        }
-
-        static bool Until(Func<bool> cond, Action pump)
-        {
-            DateTime end = DateTime.Now.AddSeconds(3);
-            for (;;)
-            {
-                pump();
-                if (cond()) return true;
-                if (DateTime.Now > end) return false;
-                Thread.Sleep(10);
-            }
-        }
-
         static bool Queued(GTAPIEnv env, params int[] ids)
         {
             lock (env.m_eventQueue) return env.m_eventQueue.Any(e => ids.Contains(e.EventID));
@@ -72,7 +44,7 @@ namespace Tests
         [Fact]
         public void Job12_IncomingCallStateIsKeptInTheChannel()
         {
-            Env env = Create(15061, 1);
+            Env env = Poll.Create<Env>(15061, 1);
             try
             {
                 Assert.True(env.StartServer());
@@ -85,33 +57,33 @@ namespace Tests
                     SendSip(far, 15061, "INVITE" + head + "CSeq: 1 INVITE\r\nContact: <sip:201@127.0.0.1:" + fp + ">\r\nMax-Forwards: 70\r\n" +
                         "Content-Type: application/sdp\r\nContent-Length: " + sdp.Length + "\r\n\r\n" + sdp);
                     GTAPIChan c = env.GetChannel(0);
-                    Assert.True(Until(() => c.ch_status == GTAPI_CHANNEL_STATE.OFFERED, env.ProcessGTAPIEvent));
+                    Assert.True(Poll.Until(() => c.ch_status == GTAPI_CHANNEL_STATE.OFFERED, env.ProcessGTAPIEvent));
                     Assert.Contains("201", c.caller_num);
                     Assert.Contains("101", c.callee_num);
                     Assert.False(c.originate);
 
                     SendSip(far, 15061, "CANCEL" + head + "CSeq: 1 CANCEL\r\nMax-Forwards: 70\r\nContent-Length: 0\r\n\r\n");
-                    Assert.True(Until(() => c.ch_status == GTAPI_CHANNEL_STATE.IDLE, env.ProcessGTAPIEvent));
+                    Assert.True(Poll.Until(() => c.ch_status == GTAPI_CHANNEL_STATE.IDLE, env.ProcessGTAPIEvent));
                     Assert.True(c.call_end_time >= c.call_start_time);
                 }
             }
-            finally { Free(env); }
+            finally { Poll.Free(env); }
         }
 
         [Fact]
         public void EngineEventReachesItsOverrideOnlyInsideProcessGTAPIEvent()
         {
-            Env env = Create(15062, 1);
+            Env env = Poll.Create<Env>(15062, 1);
             try
             {
                 Assert.True(env.StartServer());
                 env.StartTimer(0, 1);
-                Assert.True(Until(() => Queued(env, 18), () => { }));
+                Assert.True(Poll.Until(() => Queued(env, 18), () => { }));
                 Assert.Empty(env.Events);
                 env.ProcessGTAPIEvent();
                 Assert.Equal(new[] { "Timer 0" }, env.Events);
             }
-            finally { Free(env); }
+            finally { Poll.Free(env); }
         }
 
         [Fact]
@@ -119,13 +91,13 @@ namespace Tests
         {
             using (UdpClient taken = new UdpClient(new IPEndPoint(IPAddress.Loopback, 15063)))
             {
-                Env env = Create(15063, 4);
+                Env env = Poll.Create<Env>(15063, 4);
                 try
                 {
                     Assert.False(env.StartServer());
                     Assert.Null(env.GetChannel(0));
                 }
-                finally { Free(env); }
+                finally { Poll.Free(env); }
             }
         }
 
@@ -133,7 +105,7 @@ namespace Tests
         public void Job13_ConfigurationAndTrace()
         {
             string log = Path.Combine(Path.GetTempPath(), "engine-trace-" + Guid.NewGuid().ToString("N") + ".txt");
-            Env env = Create(15064, 1);
+            Env env = Poll.Create<Env>(15064, 1);
             try
             {
                 Assert.True(env.StartServer());
@@ -153,7 +125,7 @@ namespace Tests
                 Assert.Contains("kept line", text);
                 Assert.DoesNotContain("dropped line", text);
             }
-            finally { Free(env); File.Delete(log); }
+            finally { Poll.Free(env); File.Delete(log); }
         }
 
         [Fact]
@@ -179,7 +151,7 @@ namespace Tests
             Assert.Equal("127.0.0.1", GTAPIEnv.IsForLocalPrivateIP("127.0.0.1"));
             Assert.False(GTAPIEnv.IsInPrivateIPAddressRange("127.0.0.1"));
 
-            Env env = Create(15065, 1);
+            Env env = Poll.Create<Env>(15065, 1);
             try
             {
                 Assert.True(env.StartServer());
@@ -187,14 +159,14 @@ namespace Tests
                 Assert.Contains(env.GetMappedPublicSIPIPAddress(), ips);
                 Assert.Equal(env.GetLocalNetworkIPAddress(), env.GetMappedPublicSIPIPAddress());
             }
-            finally { Free(env); }
+            finally { Poll.Free(env); }
         }
 
         [Fact]
         public void Job17_MediaRequestsAnswerWithTheirEvents()
         {
             string wav = Path.Combine(Path.GetTempPath(), "engine-rec-" + Guid.NewGuid().ToString("N") + ".wav");
-            Env env = Create(15066, 2);
+            Env env = Poll.Create<Env>(15066, 2);
             try
             {
                 Assert.True(env.StartServer());
@@ -220,13 +192,13 @@ namespace Tests
                 Assert.Equal(0, BitConverter.ToInt32(b, 40));
                 Assert.Equal(wav, env.GetChanAudioRecordFileName(1));
             }
-            finally { Free(env); File.Delete(wav); }
+            finally { Poll.Free(env); File.Delete(wav); }
         }
 
         [Fact]
         public void Job20_UserDataObjectsStringsAndTimers()
         {
-            Env env = Create(15067, 2);
+            Env env = Poll.Create<Env>(15067, 2);
             IntPtr p = Marshal.AllocHGlobal(4);
             try
             {
@@ -245,25 +217,25 @@ namespace Tests
                 Assert.Equal("note", env.GetChanUserStr(0, 2));
 
                 env.StartTimer(1, 20);
-                Assert.True(Until(() => env.Events.Contains("Timer 1"), env.ProcessGTAPIEvent));
+                Assert.True(Poll.Until(() => env.Events.Contains("Timer 1"), env.ProcessGTAPIEvent));
             }
-            finally { Marshal.FreeHGlobal(p); Free(env); }
+            finally { Marshal.FreeHGlobal(p); Poll.Free(env); }
         }
 
         [Fact]
         public void StoppedTimerStaysSilent()
         {
-            Env env = Create(15068, 2);
+            Env env = Poll.Create<Env>(15068, 2);
             try
             {
                 Assert.True(env.StartServer());
                 env.StartTimer(0, 30);
                 env.StopTimer(0);
                 env.StartTimer(1, 80);
-                Assert.True(Until(() => env.Events.Contains("Timer 1"), env.ProcessGTAPIEvent));
+                Assert.True(Poll.Until(() => env.Events.Contains("Timer 1"), env.ProcessGTAPIEvent));
                 Assert.DoesNotContain("Timer 0", env.Events);
             }
-            finally { Free(env); }
+            finally { Poll.Free(env); }
         }
 
         [Fact]
@@ -271,7 +243,7 @@ namespace Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            Env env = Create(15069, 1);
+            Env env = Poll.Create<Env>(15069, 1);
             try
             {
                 Assert.True(env.StartServer());
@@ -305,7 +277,7 @@ namespace Tests
                 Assert.Equal("", GTAPIEnv.GetLicHWInfo("EngineTests", "", 4, ""));
                 Assert.Equal("", GTAPIEnv.GetLicFileName("EngineTests"));
             }
-            finally { Free(env); Directory.Delete(dir, true); }
+            finally { Poll.Free(env); Directory.Delete(dir, true); }
         }
 
         static byte[] Wav(short tag, short bits, byte[] data)
@@ -347,16 +319,16 @@ namespace Tests
                 Assert.NotEqual(IntPtr.Zero, srv.Start(15070, "127.0.0.1", 4));
                 Assert.NotEqual(IntPtr.Zero, cli.ConnectTo("127.0.0.1", 15070));
                 Action pump = () => { srv.ProcessEvents(); cli.ProcessEvents(); };
-                Assert.True(Until(() => srv.Sock != IntPtr.Zero && cli.Sock != IntPtr.Zero, pump));
+                Assert.True(Poll.Until(() => srv.Sock != IntPtr.Zero && cli.Sock != IntPtr.Zero, pump));
 
                 Assert.Equal(4, cli.Send(cli.Sock, "PING", 4));
-                Assert.True(Until(() => srv.Events.Contains("recv PING 4"), pump));
+                Assert.True(Poll.Until(() => srv.Events.Contains("recv PING 4"), pump));
                 Assert.Equal(4, srv.Send(srv.Sock, "PONG", 4));
-                Assert.True(Until(() => cli.Events.Contains("recv PONG 4"), pump));
+                Assert.True(Poll.Until(() => cli.Events.Contains("recv PONG 4"), pump));
                 Assert.Contains("sent PONG 4", srv.Events);
 
                 cli.Disconnect();
-                Assert.True(Until(() => srv.Events.Contains("closed"), pump));
+                Assert.True(Poll.Until(() => srv.Events.Contains("closed"), pump));
             }
             finally { cli.Disconnect(); srv.Stop(); }
         }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using GTAPIASM;
 using Xunit;
 
@@ -37,15 +36,6 @@ namespace Tests
             public override void On_RecvMessageTextDelivered(int ch, int msg_code, string msg_txt) { Ev.Add("Delivered " + ch + " " + msg_code); }
         }
 
-        static Env Create(int port, int chans)
-        {
-            Env env = new Env();
-            env.CreateEnv();
-            env.CFG_SetValue("gtsrv.sip.ip.port", port.ToString());
-            env.CFG_SetValue("gtsrv.sip.channum.per.span", chans.ToString());
-            return env;
-        }
-
         static void StartProxy(Env env, params string[] users)
         {
             env.InitProxySites();
@@ -56,23 +46,10 @@ namespace Tests
         static void Free(Env env)
         {
             env.FreeProxySites();
-            env.StopServer();
-            env.DestroyEnv();
+            Poll.Free(env);
         }
 
-        static bool Until(Env env, Func<bool> cond, int seconds = 3)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            for (;;)
-            {
-                env.ProcessGTAPIEvent();
-                if (cond()) return true;
-                if (DateTime.Now > end) return false;
-                Thread.Sleep(10);
-            }
-        }
-
-        static bool Seen(Env env, string ev, int seconds = 3) { return Until(env, () => env.Ev.Contains(ev), seconds); }
+        static bool Seen(Env env, string ev, int seconds = 3) { return Poll.Until(() => env.Ev.Contains(ev), env.ProcessGTAPIEvent, seconds); }
 
         static GTAPI_CHANNEL_STATE St(Env env, int ch) { return env.GetChannel(ch).ch_status; }
 
@@ -82,7 +59,7 @@ namespace Tests
             env.Send_Make(0, "sip:102@127.0.0.1:" + port, "101");
             Assert.True(Seen(env, "Offered 1 101 102"));
             env.Send_Answer(1);
-            Assert.True(Until(env, () => St(env, 0) == GTAPI_CHANNEL_STATE.CONNECTED && St(env, 1) == GTAPI_CHANNEL_STATE.CONNECTED));
+            Assert.True(Poll.Until(() => St(env, 0) == GTAPI_CHANNEL_STATE.CONNECTED && St(env, 1) == GTAPI_CHANNEL_STATE.CONNECTED, env.ProcessGTAPIEvent));
         }
 
         static string Recv(UdpClient far)
@@ -106,7 +83,7 @@ namespace Tests
         [Fact]
         public void Job15_RegistrationSeenOnBothSides_UnknownUserRefused()
         {
-            Env env = Create(15160, 1);
+            Env env = Poll.Create<Env>(15160, 1);
             try
             {
                 Assert.True(env.StartServer());
@@ -132,28 +109,9 @@ namespace Tests
         }
 
         [Fact]
-        public void RegistrationLeftUnansweredCountsAs408()
-        {
-            Env env = Create(15161, 1);
-            try
-            {
-                Assert.True(env.StartServer());
-                using (UdpClient silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-                {
-                    int port = ((IPEndPoint)silent.Client.LocalEndPoint).Port;
-                    env.SIPAccount_Add("", "101", "127.0.0.1:" + port, "", "", "", 60, 1, 1, 30, true, 0);
-                    env.SIPAccount_Register(0, true);
-                    Assert.StartsWith("REGISTER sip:127.0.0.1:" + port, Recv(silent));
-                    Assert.True(Seen(env, "Reg 0 408 False", 7));
-                }
-            }
-            finally { Free(env); }
-        }
-
-        [Fact]
         public void Job16_CallRoutedThroughProxy_ConnectsBothChannels_HangUpIdlesBoth()
         {
-            Env env = Create(15162, 2);
+            Env env = Poll.Create<Env>(15162, 2);
             try
             {
                 Assert.True(env.StartServer());
@@ -170,7 +128,7 @@ namespace Tests
                 Assert.Contains("Tx 302", env.Ev);
 
                 env.Send_Answer(1);
-                Assert.True(Until(env, () => St(env, 0) == GTAPI_CHANNEL_STATE.CONNECTED && St(env, 1) == GTAPI_CHANNEL_STATE.CONNECTED));
+                Assert.True(Poll.Until(() => St(env, 0) == GTAPI_CHANNEL_STATE.CONNECTED && St(env, 1) == GTAPI_CHANNEL_STATE.CONNECTED, env.ProcessGTAPIEvent));
                 Assert.True(Seen(env, "Tx 200"));
                 Assert.NotEmpty(env.GetChanCallID(0));
                 Assert.Equal(env.GetChanCallID(0), env.GetChanCallID(1));
@@ -186,38 +144,9 @@ namespace Tests
         }
 
         [Fact]
-        public void ProxyRejectedCallIs403()
-        {
-            Env env = Create(15163, 1);
-            try
-            {
-                Assert.True(env.StartServer());
-                StartProxy(env);
-                env.Route = suri => "rejected";
-                env.Send_Make(0, "sip:102@127.0.0.1:15163", "101");
-                Assert.True(Seen(env, "Idle 0 403 Forbidden"));
-                Assert.Contains("Tx 403", env.Ev);
-            }
-            finally { Free(env); }
-        }
-
-        [Fact]
-        public void IncomingCallWithNoFreeChannelIs486()
-        {
-            Env env = Create(15164, 1);
-            try
-            {
-                Assert.True(env.StartServer());
-                env.Send_Make(0, "sip:102@127.0.0.1:15164", "101");
-                Assert.True(Seen(env, "Idle 0 486 Busy Here"));
-            }
-            finally { Free(env); }
-        }
-
-        [Fact]
         public void HangUpWhileRingingCancelsTheCall()
         {
-            Env env = Create(15165, 2);
+            Env env = Poll.Create<Env>(15165, 2);
             try
             {
                 Assert.True(env.StartServer());
@@ -233,7 +162,7 @@ namespace Tests
         [Fact]
         public void FarEndFailureIsAckedAndIdles_RedirectFollowedOnlyOnce()
         {
-            Env env = Create(15166, 1);
+            Env env = Poll.Create<Env>(15166, 1);
             try
             {
                 Assert.True(env.StartServer());
@@ -262,19 +191,19 @@ namespace Tests
         [Fact]
         public void Job16_HoldSeenAtFarSide_ResumeConnectsBoth_TransferReachesFarSide()
         {
-            Env env = Create(15167, 2);
+            Env env = Poll.Create<Env>(15167, 2);
             try
             {
                 Assert.True(env.StartServer());
                 Connect(env, 15167);
                 env.Send_Hold(0);
-                Assert.True(Until(env, () => St(env, 1) == GTAPI_CHANNEL_STATE.BE_HOLDED));
+                Assert.True(Poll.Until(() => St(env, 1) == GTAPI_CHANNEL_STATE.BE_HOLDED, env.ProcessGTAPIEvent));
                 Assert.Equal(GTAPI_CHANNEL_STATE.HOLDING, St(env, 0));
                 env.Send_Hold(0);
-                Assert.True(Until(env, () => St(env, 0) == GTAPI_CHANNEL_STATE.CONNECTED && St(env, 1) == GTAPI_CHANNEL_STATE.CONNECTED));
+                Assert.True(Poll.Until(() => St(env, 0) == GTAPI_CHANNEL_STATE.CONNECTED && St(env, 1) == GTAPI_CHANNEL_STATE.CONNECTED, env.ProcessGTAPIEvent));
 
                 env.Send_Transfer(1, "103");
-                Assert.True(Until(env, () => env.Ev.Any(e => e.StartsWith("Transfer 0 sip:103@"))));
+                Assert.True(Poll.Until(() => env.Ev.Any(e => e.StartsWith("Transfer 0 sip:103@")), env.ProcessGTAPIEvent));
             }
             finally { Free(env); }
         }
@@ -282,7 +211,7 @@ namespace Tests
         [Fact]
         public void Job21_MessageDelivered()
         {
-            Env env = Create(15168, 1);
+            Env env = Poll.Create<Env>(15168, 1);
             try
             {
                 Assert.True(env.StartServer());

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -19,19 +18,6 @@ namespace Tests
     public class VBSIPPhoneTests
     {
         const string Sdp = "v=0\r\no=- 1 1 IN IP4 127.0.0.1\r\ns=-\r\nc=IN IP4 127.0.0.1\r\nt=0 0\r\nm=audio 9000 RTP/AVP 0\r\n";
-
-        /// <summary>Runs the message loop (and so the phone's timer) until cond holds, for 3 s at most.</summary>
-        static bool PumpUntil(Func<bool> cond)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond()) {
-                if (sw.ElapsedMilliseconds > 3000)
-                    return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            return true;
-        }
 
         static Control Find(Form form, string name)
         {
@@ -98,10 +84,8 @@ namespace Tests
         {
             if (!phone.IsDisposed)
                 phone.Close();
-            if (phone.env != null) {
-                phone.env.StopServer();
-                phone.env.DestroyEnv();
-            }
+            if (phone.env != null)
+                Poll.Free(phone.env);
         }
 
         static bool PortBound(int port)
@@ -147,7 +131,7 @@ namespace Tests
             public string Next(string start)
             {
                 string got = null;
-                PumpUntil(() => {
+                Poll.Until(() => {
                     while (got == null && udp.Available > 0) {
                         IPEndPoint from = null;
                         string s = Encoding.ASCII.GetString(udp.Receive(ref from));
@@ -155,7 +139,7 @@ namespace Tests
                             got = s;
                     }
                     return got != null;
-                });
+                }, Application.DoEvents);
                 Assert.True(got != null, "no " + start);
                 return got;
             }
@@ -222,11 +206,11 @@ namespace Tests
         static Call Connect(PhoneForm phone, FarEnd far)
         {
             Call call = far.Offer();
-            Assert.True(PumpUntil(() => Status(phone).Contains("401")), Status(phone));
+            Assert.True(Poll.Until(() => Status(phone).Contains("401"), Application.DoEvents), Status(phone));
             Click(phone, "btnAnswer");
             call.Near = Header(far.Next("SIP/2.0 200"), "To");
             far.Request("ACK", call);
-            Assert.True(PumpUntil(() => Status(phone).StartsWith("Connected")), Status(phone));
+            Assert.True(Poll.Until(() => Status(phone).StartsWith("Connected"), Application.DoEvents), Status(phone));
             return call;
         }
 
@@ -276,7 +260,7 @@ namespace Tests
                     string reg = far.Next("REGISTER ");
                     Assert.Contains("sip:201@", Header(reg, "To"));
                     far.Reply(reg, 200, "OK");
-                    Assert.True(PumpUntil(() => Find(phone, "lblRegStatus").Text.StartsWith("Registered")));
+                    Assert.True(Poll.Until(() => Find(phone, "lblRegStatus").Text.StartsWith("Registered"), Application.DoEvents));
                 } finally {
                     Free(phone);
                 }
@@ -290,7 +274,7 @@ namespace Tests
                 PhoneForm phone = StartPhone(15263, far, true);
                 try {
                     far.Reply(far.Next("REGISTER "), 403, "Forbidden");
-                    Assert.True(PumpUntil(() => Find(phone, "lblRegStatus").Text.Contains("403")));
+                    Assert.True(Poll.Until(() => Find(phone, "lblRegStatus").Text.Contains("403"), Application.DoEvents));
                 } finally {
                     Free(phone);
                 }
@@ -314,13 +298,13 @@ namespace Tests
                 try {
                     Find(phone, "tbNumber").Text = "301";
                     Click(phone, "btnDial");
-                    Assert.True(PumpUntil(() => Status(phone).StartsWith("Dialing")), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone).StartsWith("Dialing"), Application.DoEvents), Status(phone));
                     string invite = far.Next("INVITE ");
                     Assert.StartsWith("INVITE sip:301@127.0.0.1:15272", invite);
                     far.Reply(invite, 180, "Ringing");
-                    Assert.True(PumpUntil(() => Status(phone) == "Ringing"), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone) == "Ringing", Application.DoEvents), Status(phone));
                     far.Accept(invite);
-                    Assert.True(PumpUntil(() => Status(phone) == "Connected"), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone) == "Connected", Application.DoEvents), Status(phone));
                 } finally {
                     Free(phone);
                 }
@@ -337,7 +321,7 @@ namespace Tests
                     Click(phone, "btnDial");
                     string invite = far.Next("INVITE ");
                     far.Reply(invite, 486, "Busy Here");
-                    Assert.True(PumpUntil(() => Status(phone).StartsWith("Idle") && Status(phone).Contains("486")), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone).StartsWith("Idle") && Status(phone).Contains("486"), Application.DoEvents), Status(phone));
                 } finally {
                     Free(phone);
                 }
@@ -366,18 +350,18 @@ namespace Tests
                     Connect(phone, far);
                     Click(phone, "btnHangUp");
                     far.Reply(far.Next("BYE "), 200, "OK");
-                    Assert.True(PumpUntil(() => Status(phone).StartsWith("Idle")), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone).StartsWith("Idle"), Application.DoEvents), Status(phone));
 
                     Call call = Connect(phone, far);
                     far.Request("BYE", call);
                     far.Next("SIP/2.0 200");
-                    Assert.True(PumpUntil(() => Status(phone).StartsWith("Idle")), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone).StartsWith("Idle"), Application.DoEvents), Status(phone));
 
                     far.Offer();
-                    Assert.True(PumpUntil(() => Status(phone).Contains("401")), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone).Contains("401"), Application.DoEvents), Status(phone));
                     Click(phone, "btnHangUp");
                     Assert.Matches("^SIP/2.0 [4-6]", far.Next("SIP/2.0 "));
-                    Assert.True(PumpUntil(() => Status(phone).StartsWith("Idle")), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone).StartsWith("Idle"), Application.DoEvents), Status(phone));
                 } finally {
                     Free(phone);
                 }
@@ -394,11 +378,11 @@ namespace Tests
                     far.Request("INVITE", call, Sdp + "a=sendonly\r\n");
                     far.Next("SIP/2.0 200");
                     far.Request("ACK", call);
-                    Assert.True(PumpUntil(() => Status(phone) == "Held by the other party"), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone) == "Held by the other party", Application.DoEvents), Status(phone));
                     far.Request("INVITE", call, Sdp + "a=sendrecv\r\n");
                     far.Next("SIP/2.0 200");
                     far.Request("ACK", call);
-                    Assert.True(PumpUntil(() => Status(phone) == "Connected"), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone) == "Connected", Application.DoEvents), Status(phone));
                 } finally {
                     Free(phone);
                 }
@@ -421,7 +405,7 @@ namespace Tests
                     reinvite = far.Next("INVITE ");
                     Assert.Contains("a=sendrecv", reinvite);
                     far.Reply(reinvite, 200, "OK", Sdp);
-                    Assert.True(PumpUntil(() => Status(phone) == "Connected"), Status(phone));
+                    Assert.True(Poll.Until(() => Status(phone) == "Connected", Application.DoEvents), Status(phone));
                 } finally {
                     Free(phone);
                 }
@@ -439,7 +423,7 @@ namespace Tests
                     try {
                         Assert.Empty(Directory.GetFiles(root));
                         Connect(phone, far);
-                        Assert.True(PumpUntil(() => Directory.GetFiles(root, "*.wav").Length == 1));
+                        Assert.True(Poll.Until(() => Directory.GetFiles(root, "*.wav").Length == 1, Application.DoEvents));
                     } finally {
                         Free(phone);
                     }
