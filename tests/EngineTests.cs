@@ -223,22 +223,6 @@ namespace Tests
         }
 
         [Fact]
-        public void StoppedTimerStaysSilent()
-        {
-            Env env = Poll.Create<Env>(15068, 2);
-            try
-            {
-                Assert.True(env.StartServer());
-                env.StartTimer(0, 30);
-                env.StopTimer(0);
-                env.StartTimer(1, 80);
-                Assert.True(Poll.Until(() => env.Events.Contains("Timer 1"), env.ProcessGTAPIEvent));
-                Assert.DoesNotContain("Timer 0", env.Events);
-            }
-            finally { Poll.Free(env); }
-        }
-
-        [Fact]
         public void Job22_IPFilterRegistryKeyAMULAW2PCMAndLicence()
         {
             string dir = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));

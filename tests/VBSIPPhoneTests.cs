@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -217,9 +218,11 @@ namespace Tests
         [Fact]
         public void CfgForm_Start_KeepsTypedSettingsAndStartsThePhone()
         {
-            string shownPort = null;
+            string shownPort = null, speakers = null, mics = null;
             PhoneForm phone = StartPhone(cfg => {
                 shownPort = Find(cfg, "tbSIPPort").Text;
+                speakers = string.Join("|", ((ComboBox)Find(cfg, "cbSpeakers")).Items.Cast<string>());
+                mics = string.Join("|", ((ComboBox)Find(cfg, "cbMics")).Items.Cast<string>());
                 Find(cfg, "tbSIPPort").Text = "15260";
                 Find(cfg, "tbUserName").Text = "201";
             }, "btnStart");
@@ -227,6 +230,10 @@ namespace Tests
                 Assert.Equal("5060", shownPort);
                 Assert.Equal(15260, phone.cfgWrap.SIPPort);
                 Assert.Equal("201", phone.cfgWrap.UserName);
+                Assert.Equal("Stand-in Speaker", speakers);
+                Assert.Equal("Stand-in Microphone", mics);
+                Assert.Equal("Stand-in Speaker", phone.cfgWrap.Speaker);
+                Assert.Equal("Stand-in Microphone", phone.cfgWrap.Microphone);
                 Assert.True(PortBound(15260));
             } finally {
                 Free(phone);
@@ -248,6 +255,29 @@ namespace Tests
                 Assert.True(PortBound(5060));
             } finally {
                 Free(phone);
+            }
+        }
+
+        [Fact]
+        public void CfgForm_Browse_PutsTheChosenFolderInTheRootFolderBox()
+        {
+            using (CfgForm cfg = new CfgForm(new SIPPhoneCfgWrap()))
+            using (Timer t = new Timer { Interval = 50 }) {
+                cfg.Show();
+                Find(cfg, "tbRootFolder").Text = Path.GetTempPath();
+                t.Tick += (s, e) => {
+                    Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Browse For Folder");
+                    if (dlg == null)
+                        return;
+                    t.Stop();
+                    TreeView tree = dlg.Controls.OfType<TreeView>().First();
+                    tree.Nodes[0].Expand();
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0]; // the home folder, under Desktop
+                    ((Button)dlg.AcceptButton).PerformClick();
+                };
+                t.Start();
+                Click(cfg, "btnBrowse");
+                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Find(cfg, "tbRootFolder").Text);
             }
         }
 

@@ -546,7 +546,14 @@ namespace VBSIPPhone
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
+                EventHandler handler = btnBrowse_Click;
+                if (_btnBrowse != null) {
+                    _btnBrowse.Click -= handler;
+                }
                 _btnBrowse = value;
+                if (_btnBrowse != null) {
+                    _btnBrowse.Click += handler;
+                }
             }
         }
         private Button _btnBrowse;

@@ -83,6 +83,16 @@ namespace VBSIPPhone
             Close();            
         }
 
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
+            {
+                dlg.SelectedPath = tbRootFolder.Text;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    tbRootFolder.Text = dlg.SelectedPath;
+            }
+        }
+
         private void btnSkip_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;

@@ -3,10 +3,11 @@
  * This file holds the environment, the config store, the trace file, the worker thread, channels and
  * their stored values, media, devices, timers, IP filters, registry save/load, mu-law/A-law to PCM,
  * licence calls and the TCP command server and client; sip.c holds SIP over UDP.
- * What it leaves out: there is no audio at all (no RTP, no sound devices, no mixing, no tone, DTMF or
- * voice detection). A request that the engine pairs with a completion or status event (play, record,
- * DTMF collection, audio status, conference audio, DX audio, channel status) raises that event at once
- * with the request's own channel and values; a recording is a valid WAV file with no samples. No STUN:
+ * What it leaves out: there is no audio at all (no RTP, no mixing, no tone, DTMF or voice detection;
+ * its one render and one capture device, "Stand-in Speaker" and "Stand-in Microphone", are silent).
+ * A request that the engine pairs with a completion or status event (play, record, DTMF collection,
+ * audio status, conference audio, DX audio, channel status) raises that event at once with the
+ * request's own channel and values; a recording is a valid WAV file with no samples. No STUN:
  * the mapped public address is the local network address and the NAT type is 0. No licence: the
  * licence calls report none and make no key. Windows paths given by callers have '\' read as '/'. */
 #define _GNU_SOURCE
@@ -538,7 +539,7 @@ int GTAPI_IsOneOfLocalIPAddress(const char *requestAddr)
 
 void GTAPI_DoRegularRoutine1(void) {}
 
-/* ---- sound devices (none) and volumes ---- */
+/* ---- sound devices (one named render and one capture device, both silent) and volumes ---- */
 void GTAPI_SetMicVolume(float v) { LOCK(); g_mic_vol = v; UNLOCK(); }
 float GTAPI_GetMicVolume(void) { return g_mic_vol; }
 void GTAPI_SetSpeakerVolume(float v) { LOCK(); g_spk_vol = v; UNLOCK(); }
@@ -549,12 +550,12 @@ void GTAPI_SetMicMuteStatus(unsigned b) { LOCK(); g_mic_mute = b; UNLOCK(); }
 unsigned GTAPI_GetMicMuteStatus(void) { return g_mic_mute; }
 unsigned GTAPI_GetSoundDeviceCount(void) { return 0; }
 const char *GTAPI_GetSoundDeviceName(int idx) { (void)idx; return NULL; }
-unsigned GTAPI_GetRenderDeviceCount(void) { return 0; }
-const char *GTAPI_GetRenderDeviceName(int idx) { (void)idx; return NULL; }
-int GTAPI_IsRenderDevicePrimary(int idx) { (void)idx; return 0; }
-unsigned GTAPI_GetCaptureDeviceCount(void) { return 0; }
-const char *GTAPI_GetCaptureDeviceName(int idx) { (void)idx; return NULL; }
-int GTAPI_IsCaptureDevicePrimary(int idx) { (void)idx; return 0; }
+unsigned GTAPI_GetRenderDeviceCount(void) { return 1; }
+const char *GTAPI_GetRenderDeviceName(int idx) { return idx == 0 ? "Stand-in Speaker" : NULL; }
+int GTAPI_IsRenderDevicePrimary(int idx) { return idx == 0; }
+unsigned GTAPI_GetCaptureDeviceCount(void) { return 1; }
+const char *GTAPI_GetCaptureDeviceName(int idx) { return idx == 0 ? "Stand-in Microphone" : NULL; }
+int GTAPI_IsCaptureDevicePrimary(int idx) { return idx == 0; }
 /* local sounds: nothing to play them on, started at once */
 int GTAPI_PlayNumTone(char num) { (void)num; return 1; }
 int GTAPI_PlayLocalRingSound(void) { return 1; }
