@@ -242,6 +242,33 @@ namespace Tests
         }
 
         [Fact]
+        public void CfgForm_Start_WithAnEmptyPort_SaysSoAndStaysOpen()
+        {
+            SIPPhoneCfgWrap wrap = new SIPPhoneCfgWrap();
+            using (CfgForm cfg = new CfgForm(wrap))
+            using (Timer t = new Timer { Interval = 50 }) {
+                cfg.Show();
+                Find(cfg, "tbSIPPort").Text = "";
+                Find(cfg, "tbUserName").Text = "201";
+                bool told = false;
+                t.Tick += (s, e) => {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return;
+                    t.Stop();
+                    told = true;
+                    box.Close();
+                };
+                t.Start();
+                Click(cfg, "btnStart");
+                Assert.True(told);
+                Assert.True(cfg.Visible);
+                Assert.Equal(DialogResult.None, cfg.DialogResult);
+                Assert.Equal("", wrap.UserName);
+            }
+        }
+
+        [Fact]
         public void CfgForm_Skip_KeepsDefaultsAndStartsThePhone()
         {
             PhoneForm phone = StartPhone(cfg => {

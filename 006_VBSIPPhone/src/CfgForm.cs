@@ -64,13 +64,19 @@ namespace VBSIPPhone
 
         private void btnStart_Click(object sender, EventArgs e)
         {
+            ushort sipPort, rtpPort;
+            if (!UInt16.TryParse(tbSIPPort.Text, out sipPort) || !UInt16.TryParse(tbRTPPort.Text, out rtpPort))
+            {
+                MessageBox.Show(this, "SIP Port and RTP Port must be numbers from 0 to 65535.");
+                return;
+            }
             cfgWrap.DisplayName = tbDisplayName.Text;
             cfgWrap.UserName = tbUserName.Text;
             cfgWrap.Password = tbPassword.Text;
             cfgWrap.Domain = tbDomain.Text;
             cfgWrap.RegisterDomain = cbRegisterWithDomain.Checked;
-            cfgWrap.SIPPort = Convert.ToUInt16(tbSIPPort.Text);
-            cfgWrap.RTPPort = Convert.ToUInt16(tbRTPPort.Text);
+            cfgWrap.SIPPort = sipPort;
+            cfgWrap.RTPPort = rtpPort;
             cfgWrap.StunServer = tbStunServer.Text;
             cfgWrap.UseNATAddr = cbUseLocalNatAddr.Checked;
             cfgWrap.AudioCodecs = tbAudoCodecs.Text;
