@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using GTAPIASM;
@@ -82,6 +83,17 @@ namespace Tests
                 Assert.Empty(env.Events);
                 env.ProcessGTAPIEvent();
                 Assert.Equal(new[] { "Timer 0" }, env.Events);
+
+                // a handler that throws (On_RecvConnected for a channel that isn't there) loses none
+                // of the events drained with it: the next call raises them
+                lock (env.m_eventQueue)
+                {
+                    env.m_eventQueue.Enqueue(new GTAPI_Event { EventID = 1, ChanID = 5 });
+                    env.m_eventQueue.Enqueue(new GTAPI_Event { EventID = 18, ChanID = 0 });
+                }
+                Assert.Throws<NullReferenceException>(() => env.ProcessGTAPIEvent());
+                env.ProcessGTAPIEvent();
+                Assert.Equal(new[] { "Timer 0", "Timer 0" }, env.Events);
             }
             finally { Poll.Free(env); }
         }
@@ -293,13 +305,21 @@ namespace Tests
             public override void On_Exception(IntPtr hSocket, IntPtr UserData) { Events.Add("error"); }
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void DropAServer() { new CmdServer(); }
+
         [Fact]
         public void Job23_TCPCommandServerAndClientWithoutAnEngine()
         {
+            DropAServer();
             CmdServer srv = new CmdServer();
             CmdClient cli = new CmdClient();
             try
             {
+                // the server made before srv and collected leaves srv the one the engine calls back
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Same(srv, GTTCPCMDServer.g_CmdSrv);
                 Assert.NotEqual(IntPtr.Zero, srv.Start(15070, "127.0.0.1", 4));
                 Assert.NotEqual(IntPtr.Zero, cli.ConnectTo("127.0.0.1", 15070));
                 Action pump = () => { srv.ProcessEvents(); cli.ProcessEvents(); };

@@ -3655,6 +3655,8 @@ namespace GTAPIASM
         {
           Monitor.Exit(eventQueue);
         }
+        try
+        {
         while (gtapiEventQueue.Count > 0)
         {
           gtapiEvent = gtapiEventQueue.Dequeue();
@@ -3794,16 +3796,35 @@ namespace GTAPIASM
               this.LOG_Trace(1, "GTAPIASM::ProcessGTAPIEvent spent " + timeSpan.TotalSeconds.ToString() + " seconds on event " + gtapiEvent.EventID.ToString() + " channel id " + gtapiEvent.ChanID.ToString());
           }
         }
+        }
+        catch
+        {
+          // A handler threw. The events drained with it but not yet raised go back to the front of
+          // the shared queue, so the next call raises them, and the exception goes on to the caller.
+          Monitor.Enter(eventQueue);
+          try
+          {
+            while (eventQueue.Count > 0)
+              gtapiEventQueue.Enqueue(eventQueue.Dequeue());
+            while (gtapiEventQueue.Count > 0)
+              eventQueue.Enqueue(gtapiEventQueue.Dequeue());
+          }
+          finally
+          {
+            Monitor.Exit(eventQueue);
+          }
+          throw;
+        }
       }
 
       /// <summary>
-      /// Returns null for a negative index, for an index at or beyond the native channel count, or
-      /// for an index past the current array. Callers that dereference the result must pass a valid
-      /// channel.
+      /// Returns null for a negative index, for an index at or beyond the native channel count, for
+      /// an index past the current array, or when StopServer has dropped the array. Callers that
+      /// dereference the result must pass a valid channel.
       /// </summary>
       public GTAPIChan GetChannel(int idx)
       {
-        if (idx < 0 || (long) idx >= (long) this.GetChannelCount())
+        if (idx < 0 || (long) idx >= (long) this.GetChannelCount() || this.m_pChans == null || idx >= this.m_pChans.Length)
           return (GTAPIChan) null;
         return this.m_pChans[idx];
       }

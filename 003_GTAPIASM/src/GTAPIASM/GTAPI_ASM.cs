@@ -62,7 +62,8 @@ namespace GTAPIASM
 		}
 		~GTTCPCMDServer()
 		{
-			g_CmdSrv = null;
+			Stop();
+			if(g_CmdSrv == this) g_CmdSrv = null;
 		}
 
 		//call this func to start service
@@ -108,6 +109,8 @@ namespace GTAPIASM
 				}
 			}
 
+			try
+			{
 			while(evtQ.Count>0)
 			{
 				gae = evtQ.Dequeue();
@@ -135,6 +138,19 @@ namespace GTAPIASM
 					default:
 						break;
 				}
+			}
+			}
+			catch
+			{
+				//a handler threw: the events not yet handled go back in front of the event queue
+				lock(this.m_eventQueue)
+				{
+					while(m_eventQueue.Count>0)
+						evtQ.Enqueue(m_eventQueue.Dequeue());
+					while(evtQ.Count>0)
+						m_eventQueue.Enqueue(evtQ.Dequeue());
+				}
+				throw;
 			}
 		}//end of ProcessEvents
 
@@ -186,7 +202,7 @@ namespace GTAPIASM
 			FileStream fs;
 			try
 			{
-				fs = new FileStream(srcfn, FileMode.OpenOrCreate, FileAccess.Read);
+				fs = new FileStream(srcfn, FileMode.Open, FileAccess.Read);
 				if(fs!=null)
 				{
 					MyData = new byte[fs.Length];
@@ -358,6 +374,8 @@ namespace GTAPIASM
 				}
 			}
 
+			try
+			{
 			while(evtQ.Count>0)
 			{
 				gae = evtQ.Dequeue();
@@ -385,6 +403,19 @@ namespace GTAPIASM
 					default:
 						break;
 				}
+			}
+			}
+			catch
+			{
+				//a handler threw: the events not yet handled go back in front of the event queue
+				lock(this.m_eventQueue)
+				{
+					while(m_eventQueue.Count>0)
+						evtQ.Enqueue(m_eventQueue.Dequeue());
+					while(evtQ.Count>0)
+						m_eventQueue.Enqueue(evtQ.Dequeue());
+				}
+				throw;
 			}
 		}//end of ProcessEvents
 
