@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Threading;
 
 namespace CS_PABX
@@ -36,23 +37,24 @@ namespace CS_PABX
 
             Extension ext = null;
             /* Here we assume that we have 4 registered users on our PABX server. They can be any number */
+            // Their passwords are read from the appSettings in CSPABX.exe.config.
             Extensions = new CS_PABX.Extension[4];
             // These names must match the literal names tested in On_ProxyUserRegistered.
             ext = new Extension();
             ext.Username = "101";
-            ext.Password = "101";
+            ext.Password = ConfigurationManager.AppSettings["Password.101"];
             Extensions[0] = ext;
             ext = new Extension();
             ext.Username = "102";
-            ext.Password = "102";
+            ext.Password = ConfigurationManager.AppSettings["Password.102"];
             Extensions[1] = ext;
             ext = new Extension();
             ext.Username = "103";
-            ext.Password = "103";
+            ext.Password = ConfigurationManager.AppSettings["Password.103"];
             Extensions[2] = ext;
             ext = new Extension();
             ext.Username = "104";
-            ext.Password = "104";
+            ext.Password = ConfigurationManager.AppSettings["Password.104"];
             Extensions[3] = ext;
         }
 
