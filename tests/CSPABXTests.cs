@@ -193,7 +193,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Invite_ToRegisteredExtension_GoesToItsMappedContact(){
+        public void Invite_ToRegisteredExtension_GoesToItsMappedContact_NotOnceItUnregistered(){
             Form1 form = ShowForm();
             try {
                 Click(form, "btnStartServer");
@@ -206,6 +206,13 @@ namespace Tests
                     string answer = phone.Answer();
                     Assert.StartsWith("SIP/2.0 302", answer);
                     Assert.Equal("<sip:101@127.0.0.1:" + phone.Port + ">", Contact(answer));
+
+                    // once 101 has unregistered, its old contact gets no more calls
+                    phone.Register("101", "<sip:101@phone101.invalid:5070>", 0);
+                    Assert.StartsWith("SIP/2.0 200", phone.Answer());
+                    Assert.True(Poll.Until(() => Ctl(form, "tb101Status").Text == "Offline", Application.DoEvents));
+                    phone.Send("INVITE", "101", "Contact: <sip:200@127.0.0.1:" + phone.Port + ">\r\n");
+                    Assert.StartsWith("SIP/2.0 403", phone.Answer());
                 }
             } finally {
                 Free(form);

@@ -229,8 +229,9 @@ namespace CS_PABX
                 if (Extensions[i].Username == username){
                     Extensions[i].RegTime = tnow;
                     Extensions[i].RegExp = exp_sec;
-                    Extensions[i].OrgContact = org_contact;
-                    Extensions[i].MappedContact = mapped_contact;
+                    // An unregister (expiry 0) keeps no contact, so a call to the Offline extension is rejected.
+                    Extensions[i].OrgContact = exp_sec != 0 ? org_contact : "";
+                    Extensions[i].MappedContact = exp_sec != 0 ? mapped_contact : "";
                     Extensions[i].UAName = szUAName;
                     Extensions[i].SIPId = from_id;
                     Extensions[i].FromIP = src_ip;
