@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace VB_PABX.My
@@ -19,7 +18,7 @@ namespace VB_PABX.My
 
         private static bool addedHandler;
         private static MySettings defaultInstance = ((MySettings)(System.Configuration.ApplicationSettingsBase.Synchronized(new MySettings())));
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
         [EditorBrowsableAttribute(EditorBrowsableState.Advanced), DebuggerNonUserCode]
         private static void AutoSaveSettings(object sender, EventArgs e)
         {
@@ -35,19 +34,13 @@ namespace VB_PABX.My
             {
                 if ((MySettings.addedHandler == false))
                 {
-                    object objectInRemoving = MySettings.addedHandlerLockObject;
-                    System.Threading.Monitor.Enter(objectInRemoving);
-                    try
+                    lock (MySettings.addedHandlerLockObject)
                     {
                         if ((MySettings.addedHandler == false))
                         {
                             MyProject.Application.Shutdown += new Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(MySettings.AutoSaveSettings);
                             MySettings.addedHandler = true;
                         }
-                    }
-                    finally
-                    {
-                        System.Threading.Monitor.Exit(objectInRemoving);
                     }
                 }
                 return defaultInstance;
