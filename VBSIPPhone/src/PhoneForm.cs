@@ -87,7 +87,7 @@ namespace VBSIPPhone
         {
             if (curCh >= 0 || tbNumber.Text.Length == 0)
                 return;
-            for (int i = 0; i < (long)env.GetChannelCount(); i++)
+            for (int i = 0; i < env.GetChannelCount(); i++)
             {
                 if (env.GetChannel(i).ch_status == GTAPI_CHANNEL_STATE.IDLE)
                 {
