@@ -1099,8 +1099,8 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMicVolumeEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // This cast only restates the declared type, so the value is returned unchanged.
-            double pRetVal = ((double)(this.ocx.GetMicVolumeEx()));
+            // The component already returns a double, so the value is returned unchanged.
+            double pRetVal = this.ocx.GetMicVolumeEx();
             return pRetVal;
         }
         
@@ -1115,7 +1115,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSpeakerVolumeEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double pRetVal = ((double)(this.ocx.GetSpeakerVolumeEx()));
+            double pRetVal = this.ocx.GetSpeakerVolumeEx();
             return pRetVal;
         }
         
@@ -1315,7 +1315,7 @@ namespace AxRalsaRex {
             // The float overloads, SetMicVolume and GetMicVolume, are distinct calls from the
             // double ...VolumeEx ones. Values set through one are not converted by this wrapper
             // for the other.
-            float pRetVal = ((float)(this.ocx.GetMicVolume()));
+            float pRetVal = this.ocx.GetMicVolume();
             return pRetVal;
         }
         
@@ -1330,7 +1330,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSpeakerVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float pRetVal = ((float)(this.ocx.GetSpeakerVolume()));
+            float pRetVal = this.ocx.GetSpeakerVolume();
             return pRetVal;
         }
         
@@ -1453,9 +1453,9 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallStartTime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The cast to DateTime only restates the declared type, so no conversion or time-zone
+            // The component already returns a DateTime, so no conversion or time-zone
             // adjustment is done here.
-            System.DateTime pRetVal = ((System.DateTime)(this.ocx.GetChanCallStartTime(chanID)));
+            System.DateTime pRetVal = this.ocx.GetChanCallStartTime(chanID);
             return pRetVal;
         }
         
@@ -1463,7 +1463,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallEndTime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            System.DateTime pRetVal = ((System.DateTime)(this.ocx.GetChanCallEndTime(chanID)));
+            System.DateTime pRetVal = this.ocx.GetChanCallEndTime(chanID);
             return pRetVal;
         }
         
