@@ -420,8 +420,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPAssertedIdentity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetPAssertedIdentity(chanID);
-            return pRetVal;
+            return this.ocx.GetPAssertedIdentity(chanID);
         }
         
         public virtual void SetPAssertedIdentity(int chanID, string pAssertedIdentity) {
@@ -435,8 +434,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPChargingVector", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetPChargingVector(chanID);
-            return pRetVal;
+            return this.ocx.GetPChargingVector(chanID);
         }
         
         public virtual void SetPChargingVector(int chanID, string pChargingVector) {
@@ -473,8 +471,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanDTMFType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetChanDTMFType(chanID);
-            return pRetVal;
+            return this.ocx.GetChanDTMFType(chanID);
         }
         
         /// <summary>
@@ -499,8 +496,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSpeakerMuteStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetSpeakerMuteStatus();
-            return pRetVal;
+            return this.ocx.GetSpeakerMuteStatus();
         }
         
         public virtual void SetMicMuteStatus(int enableMute) {
@@ -514,24 +510,21 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMicMuteStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetMicMuteStatus();
-            return pRetVal;
+            return this.ocx.GetMicMuteStatus();
         }
         
         public virtual int GetSoundDeviceCount() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSoundDeviceCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetSoundDeviceCount();
-            return pRetVal;
+            return this.ocx.GetSoundDeviceCount();
         }
         
         public virtual string GetSoundDeviceName(int deviceIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSoundDeviceName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetSoundDeviceName(deviceIndex);
-            return pRetVal;
+            return this.ocx.GetSoundDeviceName(deviceIndex);
         }
         
         public virtual void SendMessageText(int chanID, string msgFromAddr, string msgToAddr, string msgContent) {
@@ -545,48 +538,42 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRenderDeviceCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetRenderDeviceCount();
-            return pRetVal;
+            return this.ocx.GetRenderDeviceCount();
         }
         
         public virtual string GetRenderDeviceName(int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRenderDeviceName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetRenderDeviceName(index);
-            return pRetVal;
+            return this.ocx.GetRenderDeviceName(index);
         }
         
         public virtual bool IsRenderDevicePrimary(int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsRenderDevicePrimary", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.IsRenderDevicePrimary(index);
-            return pRetVal;
+            return this.ocx.IsRenderDevicePrimary(index);
         }
         
         public virtual int GetCaptureDeviceCount() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCaptureDeviceCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetCaptureDeviceCount();
-            return pRetVal;
+            return this.ocx.GetCaptureDeviceCount();
         }
         
         public virtual string GetCaptureDeviceName(int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCaptureDeviceName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetCaptureDeviceName(index);
-            return pRetVal;
+            return this.ocx.GetCaptureDeviceName(index);
         }
         
         public virtual bool IsCaptureDevicePrimary(int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsCaptureDevicePrimary", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.IsCaptureDevicePrimary(index);
-            return pRetVal;
+            return this.ocx.IsCaptureDevicePrimary(index);
         }
         
         public virtual void SendTransferEx(int chanID, string sTransferTo, int replaceChanID) {
@@ -614,8 +601,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetChanUserData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.SetChanUserData(chanID, dataIdx, userData);
-            return pRetVal;
+            return this.ocx.SetChanUserData(chanID, dataIdx, userData);
         }
         
         /// <summary>
@@ -626,24 +612,21 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanUserData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.GetChanUserData(chanID, dataIdx, ref userData);
-            return pRetVal;
+            return this.ocx.GetChanUserData(chanID, dataIdx, ref userData);
         }
         
         public virtual short SetChanUserStr(int chanID, int dataIdx, string strVal) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetChanUserStr", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.SetChanUserStr(chanID, dataIdx, strVal);
-            return pRetVal;
+            return this.ocx.SetChanUserStr(chanID, dataIdx, strVal);
         }
         
         public virtual string GetChanUserStr(int chanID, int dataIdx) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanUserStr", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanUserStr(chanID, dataIdx);
-            return pRetVal;
+            return this.ocx.GetChanUserStr(chanID, dataIdx);
         }
         
         /// <summary>
@@ -749,8 +732,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanSIPMsg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanSIPMsg(chanID);
-            return pRetVal;
+            return this.ocx.GetChanSIPMsg(chanID);
         }
         
         public virtual void SendRecordAudio2(int chanID, string audioFileName, int maxDigit, string termStr, int timeOut, int startByte) {
@@ -771,16 +753,14 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ProxyAddUser", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.ProxyAddUser(proxyID, userName);
-            return pRetVal;
+            return this.ocx.ProxyAddUser(proxyID, userName);
         }
         
         public virtual bool ProxyRemoveUser(int proxyID, string userName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ProxyRemoveUser", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.ProxyRemoveUser(proxyID, userName);
-            return pRetVal;
+            return this.ocx.ProxyRemoveUser(proxyID, userName);
         }
         
         public virtual void ProxyClearUsers(int proxyID) {
@@ -794,8 +774,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ProxySetUserPassword", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.ProxySetUserPassword(proxyID, userName, password);
-            return pRetVal;
+            return this.ocx.ProxySetUserPassword(proxyID, userName, password);
         }
         
         public virtual void SendConfPlayAudio(int confID, string audioFileName, int maxDigit, string termStr, int timeOut, int startByte) {
@@ -849,8 +828,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateConf", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.CreateConf();
-            return pRetVal;
+            return this.ocx.CreateConf();
         }
         
         public virtual void DestroyConf(int confHandle) {
@@ -868,16 +846,14 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetChanInConf", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.SetChanInConf(confHandle, chanID, action);
-            return pRetVal;
+            return this.ocx.SetChanInConf(confHandle, chanID, action);
         }
         
         public virtual int GetConfIndex(int confHandle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetConfIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetConfIndex(confHandle);
-            return pRetVal;
+            return this.ocx.GetConfIndex(confHandle);
         }
         
         public virtual void SendClearToneList(int chanID) {
@@ -931,8 +907,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SIPAccountAdd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SIPAccountAdd(displayName, userName, domain, proxy, authorization, password, expireInSeconds, regOnServer, maxSimultaneousCalls, retryInterval);
-            return pRetVal;
+            return this.ocx.SIPAccountAdd(displayName, userName, domain, proxy, authorization, password, expireInSeconds, regOnServer, maxSimultaneousCalls, retryInterval);
         }
         
         public virtual void SIPAccountRemove(int accHandle) {
@@ -946,56 +921,49 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SIPAccountCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SIPAccountCount();
-            return pRetVal;
+            return this.ocx.SIPAccountCount();
         }
         
         public virtual int SIPAccountIndex(int accHandle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SIPAccountIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SIPAccountIndex(accHandle);
-            return pRetVal;
+            return this.ocx.SIPAccountIndex(accHandle);
         }
         
         public virtual int SIPAccountHandle(int accIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SIPAccountHandle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SIPAccountHandle(accIndex);
-            return pRetVal;
+            return this.ocx.SIPAccountHandle(accIndex);
         }
         
         public virtual string SIPAccountGet(int accIndex, int infoType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SIPAccountGet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.SIPAccountGet(accIndex, infoType);
-            return pRetVal;
+            return this.ocx.SIPAccountGet(accIndex, infoType);
         }
         
         public virtual string GetChanCallID(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanCallID(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCallID(chanID);
         }
         
         public virtual string GetChanCallFromTag(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallFromTag", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanCallFromTag(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCallFromTag(chanID);
         }
         
         public virtual string GetChanCallToTag(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallToTag", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanCallToTag(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCallToTag(chanID);
         }
         
         public virtual void SetSpeakerMuteStatus(int enableMute) {
@@ -1023,32 +991,28 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLocalIPCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetLocalIPCount();
-            return pRetVal;
+            return this.ocx.GetLocalIPCount();
         }
         
         public virtual string GetLocalIP(int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLocalIP", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetLocalIP(index);
-            return pRetVal;
+            return this.ocx.GetLocalIP(index);
         }
         
         public virtual bool StopSound() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StopSound", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.StopSound();
-            return pRetVal;
+            return this.ocx.StopSound();
         }
         
         public virtual string GetPeerSIPIPAddress(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPeerSIPIPAddress", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetPeerSIPIPAddress(chanID);
-            return pRetVal;
+            return this.ocx.GetPeerSIPIPAddress(chanID);
         }
         
         /// <summary>
@@ -1060,32 +1024,28 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPeerSIPIPPort", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.GetPeerSIPIPPort(chanID);
-            return pRetVal;
+            return this.ocx.GetPeerSIPIPPort(chanID);
         }
         
         public virtual string GetPeerRTPIPAddress(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPeerRTPIPAddress", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetPeerRTPIPAddress(chanID);
-            return pRetVal;
+            return this.ocx.GetPeerRTPIPAddress(chanID);
         }
         
         public virtual short GetPeerRTPIPPort(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPeerRTPIPPort", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.GetPeerRTPIPPort(chanID);
-            return pRetVal;
+            return this.ocx.GetPeerRTPIPPort(chanID);
         }
         
         public virtual string GetPeerSIPContactAddress(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPeerSIPContactAddress", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetPeerSIPContactAddress(chanID);
-            return pRetVal;
+            return this.ocx.GetPeerSIPContactAddress(chanID);
         }
         
         public virtual void SetMicVolumeEx(double v) {
@@ -1100,8 +1060,7 @@ namespace AxRalsaRex {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMicVolumeEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The component already returns a double, so the value is returned unchanged.
-            double pRetVal = this.ocx.GetMicVolumeEx();
-            return pRetVal;
+            return this.ocx.GetMicVolumeEx();
         }
         
         public virtual void SetSpeakerVolumeEx(double v) {
@@ -1115,8 +1074,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSpeakerVolumeEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double pRetVal = this.ocx.GetSpeakerVolumeEx();
-            return pRetVal;
+            return this.ocx.GetSpeakerVolumeEx();
         }
         
         public virtual void SendRedirect(int chanID, string redirectTo, string respCode, string respText) {
@@ -1183,8 +1141,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ProxySetNewCallSessionAddr", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.ProxySetNewCallSessionAddr(proxyID, sessionID, destSIPAddr);
-            return pRetVal;
+            return this.ocx.ProxySetNewCallSessionAddr(proxyID, sessionID, destSIPAddr);
         }
         
         public virtual void SendSetChanStatus(int chanID, int statusCode) {
@@ -1205,16 +1162,14 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanAudioRecordFileName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanAudioRecordFileName(chanID);
-            return pRetVal;
+            return this.ocx.GetChanAudioRecordFileName(chanID);
         }
         
         public virtual int ProxyConnectCallSessions(int proxyID1, int sessionID1, int direction1, int proxyID2, int sessionID2, int direction2) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ProxyConnectCallSessions", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.ProxyConnectCallSessions(proxyID1, sessionID1, direction1, proxyID2, sessionID2, direction2);
-            return pRetVal;
+            return this.ocx.ProxyConnectCallSessions(proxyID1, sessionID1, direction1, proxyID2, sessionID2, direction2);
         }
         
         public virtual void SendStartConference(int confID) {
@@ -1277,8 +1232,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTotalChannelNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetTotalChannelNumber();
-            return pRetVal;
+            return this.ocx.GetTotalChannelNumber();
         }
         
         /// <summary>
@@ -1289,16 +1243,14 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLocalSIPPort", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.GetLocalSIPPort();
-            return pRetVal;
+            return this.ocx.GetLocalSIPPort();
         }
         
         public virtual short GetLocalRTPPort() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLocalRTPPort", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.GetLocalRTPPort();
-            return pRetVal;
+            return this.ocx.GetLocalRTPPort();
         }
         
         public virtual void SetMicVolume(float v) {
@@ -1315,8 +1267,7 @@ namespace AxRalsaRex {
             // The float overloads, SetMicVolume and GetMicVolume, are distinct calls from the
             // double ...VolumeEx ones. Values set through one are not converted by this wrapper
             // for the other.
-            float pRetVal = this.ocx.GetMicVolume();
-            return pRetVal;
+            return this.ocx.GetMicVolume();
         }
         
         public virtual void SetSpeakerVolume(float v) {
@@ -1330,40 +1281,35 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSpeakerVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float pRetVal = this.ocx.GetSpeakerVolume();
-            return pRetVal;
+            return this.ocx.GetSpeakerVolume();
         }
         
         public virtual int GetDetectedNATType() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDetectedNATType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetDetectedNATType();
-            return pRetVal;
+            return this.ocx.GetDetectedNATType();
         }
         
         public virtual string GetMappedPublicSIPIPAddress() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMappedPublicSIPIPAddress", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetMappedPublicSIPIPAddress();
-            return pRetVal;
+            return this.ocx.GetMappedPublicSIPIPAddress();
         }
         
         public virtual short GetMappedPublicSIPIPPort() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMappedPublicSIPIPPort", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short pRetVal = this.ocx.GetMappedPublicSIPIPPort();
-            return pRetVal;
+            return this.ocx.GetMappedPublicSIPIPPort();
         }
         
         public virtual string GetAppName() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAppName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetAppName();
-            return pRetVal;
+            return this.ocx.GetAppName();
         }
         
         public virtual void SetAppName(string sAppName) {
@@ -1385,48 +1331,42 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanAudioCodec", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetChanAudioCodec(chanID);
-            return pRetVal;
+            return this.ocx.GetChanAudioCodec(chanID);
         }
         
         public virtual bool PlayNumberTone(short num) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlayNumberTone", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.PlayNumberTone(num);
-            return pRetVal;
+            return this.ocx.PlayNumberTone(num);
         }
         
         public virtual bool PlayLocalRingSound() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlayLocalRingSound", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.PlayLocalRingSound();
-            return pRetVal;
+            return this.ocx.PlayLocalRingSound();
         }
         
         public virtual bool PlayRemoteRingSound() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlayRemoteRingSound", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.PlayRemoteRingSound();
-            return pRetVal;
+            return this.ocx.PlayRemoteRingSound();
         }
         
         public virtual bool PlayBusySound() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlayBusySound", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.PlayBusySound();
-            return pRetVal;
+            return this.ocx.PlayBusySound();
         }
         
         public virtual int GetChanStatus(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetChanStatus(chanID);
-            return pRetVal;
+            return this.ocx.GetChanStatus(chanID);
         }
         
         /// <summary>
@@ -1437,16 +1377,14 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallerNum", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanCallerNum(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCallerNum(chanID);
         }
         
         public virtual string GetChanCalleeNum(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCalleeNum", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanCalleeNum(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCalleeNum(chanID);
         }
         
         public virtual System.DateTime GetChanCallStartTime(int chanID) {
@@ -1455,24 +1393,21 @@ namespace AxRalsaRex {
             }
             // The component already returns a DateTime, so no conversion or time-zone
             // adjustment is done here.
-            System.DateTime pRetVal = this.ocx.GetChanCallStartTime(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCallStartTime(chanID);
         }
         
         public virtual System.DateTime GetChanCallEndTime(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallEndTime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            System.DateTime pRetVal = this.ocx.GetChanCallEndTime(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCallEndTime(chanID);
         }
         
         public virtual bool GetChanCallOriginate(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallOriginate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.GetChanCallOriginate(chanID);
-            return pRetVal;
+            return this.ocx.GetChanCallOriginate(chanID);
         }
         
         /// <summary>
@@ -1490,16 +1425,14 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanLastMsgCode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetChanLastMsgCode(chanID);
-            return pRetVal;
+            return this.ocx.GetChanLastMsgCode(chanID);
         }
         
         public virtual string GetChanLastMsgText(int chanID) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanLastMsgText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetChanLastMsgText(chanID);
-            return pRetVal;
+            return this.ocx.GetChanLastMsgText(chanID);
         }
         
         public virtual void StartTimer(int chanID, int milliSeconds) {
@@ -1520,8 +1453,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CFGKeyExists", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.CFGKeyExists(sKey);
-            return pRetVal;
+            return this.ocx.CFGKeyExists(sKey);
         }
         
         /// <summary>
@@ -1532,16 +1464,14 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CFGGetValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.CFGGetValue(sKey, sDef);
-            return pRetVal;
+            return this.ocx.CFGGetValue(sKey, sDef);
         }
         
         public virtual int CFGGetIntValue(string sKey, int def) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CFGGetIntValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.CFGGetIntValue(sKey, def);
-            return pRetVal;
+            return this.ocx.CFGGetIntValue(sKey, def);
         }
         
         /// <summary>
@@ -1552,8 +1482,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CFGGetLongValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.CFGGetLongValue(sKey, def);
-            return pRetVal;
+            return this.ocx.CFGGetLongValue(sKey, def);
         }
         
         public virtual void CFGSetValue(string sKey, string sVal) {
@@ -1578,32 +1507,28 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateEnv", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.CreateEnv();
-            return pRetVal;
+            return this.ocx.CreateEnv();
         }
         
         public virtual bool DestroyEnv() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DestroyEnv", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.DestroyEnv();
-            return pRetVal;
+            return this.ocx.DestroyEnv();
         }
         
         public virtual bool StartServer() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.StartServer();
-            return pRetVal;
+            return this.ocx.StartServer();
         }
         
         public virtual bool StopServer() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StopServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.StopServer();
-            return pRetVal;
+            return this.ocx.StopServer();
         }
         
         /// <summary>
