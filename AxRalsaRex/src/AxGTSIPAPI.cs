@@ -1059,7 +1059,6 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMicVolumeEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The component already returns a double, so the value is returned unchanged.
             return this.ocx.GetMicVolumeEx();
         }
         
@@ -1391,8 +1390,7 @@ namespace AxRalsaRex {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChanCallStartTime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The component already returns a DateTime, so no conversion or time-zone
-            // adjustment is done here.
+            // The control's DateTime is returned with no conversion or time-zone adjustment.
             return this.ocx.GetChanCallStartTime(chanID);
         }
         
