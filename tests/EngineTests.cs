@@ -43,7 +43,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job12_IncomingCallStateIsKeptInTheChannel()
+        public void IncomingCallStateIsKeptInTheChannel()
         {
             Env env = Poll.Create<Env>(15061, 1);
             try
@@ -53,8 +53,8 @@ namespace Tests
                 {
                     int fp = ((IPEndPoint)far.Client.LocalEndPoint).Port;
                     string sdp = "v=0\r\no=- 1 1 IN IP4 127.0.0.1\r\ns=-\r\nc=IN IP4 127.0.0.1\r\nt=0 0\r\nm=audio 40000 RTP/AVP 0\r\n";
-                    string head = " sip:101@127.0.0.1:15061 SIP/2.0\r\nVia: SIP/2.0/UDP 127.0.0.1:" + fp + ";branch=z9hG4bKjob12\r\n" +
-                        "From: <sip:201@127.0.0.1:" + fp + ">;tag=f12\r\nTo: <sip:101@127.0.0.1:15061>\r\nCall-ID: job12@127.0.0.1\r\n";
+                    string head = " sip:101@127.0.0.1:15061 SIP/2.0\r\nVia: SIP/2.0/UDP 127.0.0.1:" + fp + ";branch=z9hG4bKincoming\r\n" +
+                        "From: <sip:201@127.0.0.1:" + fp + ">;tag=f12\r\nTo: <sip:101@127.0.0.1:15061>\r\nCall-ID: incoming@127.0.0.1\r\n";
                     SendSip(far, 15061, "INVITE" + head + "CSeq: 1 INVITE\r\nContact: <sip:201@127.0.0.1:" + fp + ">\r\nMax-Forwards: 70\r\n" +
                         "Content-Type: application/sdp\r\nContent-Length: " + sdp.Length + "\r\n\r\n" + sdp);
                     GTAPIChan c = env.GetChannel(0);
@@ -114,7 +114,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_ConfigurationAndTrace()
+        public void ConfigurationAndTrace()
         {
             string log = Path.Combine(Path.GetTempPath(), "engine-trace-" + Guid.NewGuid().ToString("N") + ".txt");
             Env env = Poll.Create<Env>(15064, 1);
@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job14_SIPAddressPartsAndLocalNetwork()
+        public void SIPAddressPartsAndLocalNetwork()
         {
             string full = "\"Bob\" <sip:101@127.0.0.1:5070;transport=udp>";
             Assert.Equal("\"Bob\" ", GTAPIEnv.GetSIPAddressInfo(0, full));
@@ -175,7 +175,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job17_MediaRequestsAnswerWithTheirEvents()
+        public void MediaRequestsAnswerWithTheirEvents()
         {
             string wav = Path.Combine(Path.GetTempPath(), "engine-rec-" + Guid.NewGuid().ToString("N") + ".wav");
             Env env = Poll.Create<Env>(15066, 2);
@@ -208,7 +208,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job20_UserDataObjectsStringsAndTimers()
+        public void UserDataObjectsStringsAndTimers()
         {
             Env env = Poll.Create<Env>(15067, 2);
             IntPtr p = Marshal.AllocHGlobal(4);
@@ -235,7 +235,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job22_IPFilterRegistryKeyAMULAW2PCMAndLicence()
+        public void IPFilterRegistryKeyAMULAW2PCMAndLicence()
         {
             string dir = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -309,7 +309,7 @@ namespace Tests
         static void DropAServer() { new CmdServer(); }
 
         [Fact]
-        public void Job23_TCPCommandServerAndClientWithoutAnEngine()
+        public void TCPCommandServerAndClientWithoutAnEngine()
         {
             DropAServer();
             CmdServer srv = new CmdServer();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 25 and 26: the event provider of Interop.RalsaRex against a connection point the test
+    // The event provider of Interop.RalsaRex against a connection point the test
     // supplies, and AxGTSIPAPIEventMulticaster raising AxGTSIPAPI's .NET events.
     public class InteropTests
     {

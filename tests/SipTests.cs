@@ -81,7 +81,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_RegistrationSeenOnBothSides_UnknownUserRefused()
+        public void RegistrationSeenOnBothSides_UnknownUserRefused()
         {
             Env env = Poll.Create<Env>(15160, 1);
             try
@@ -109,7 +109,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job16_CallRoutedThroughProxy_ConnectsBothChannels_HangUpIdlesBoth()
+        public void CallRoutedThroughProxy_ConnectsBothChannels_HangUpIdlesBoth()
         {
             Env env = Poll.Create<Env>(15162, 2);
             try
@@ -189,7 +189,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job16_HoldSeenAtFarSide_ResumeConnectsBoth_TransferReachesFarSide()
+        public void HoldSeenAtFarSide_ResumeConnectsBoth_TransferReachesFarSide()
         {
             Env env = Poll.Create<Env>(15167, 2);
             try
@@ -209,7 +209,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job21_MessageDelivered()
+        public void MessageDelivered()
         {
             Env env = Poll.Create<Env>(15168, 1);
             try

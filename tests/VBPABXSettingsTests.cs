@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Job 27: VB_PABX's My.Settings (internal to VB_PABX.dll, so reached by reflection).
+    // VB_PABX's My.Settings (internal to VB_PABX.dll, so reached by reflection).
     public class VBPABXSettingsTests
     {
         [Fact]
