@@ -68,11 +68,11 @@ namespace RalsaRex
         /// The handler runs on whatever thread delivers the event. Any exception it throws goes
         /// back through interop to the caller instead of being handled here.
         /// </summary>
-        public void OnRecvToneDetected(int a, int b)
+        public void OnRecvToneDetected(int ChanID, int Freq)
         {
             if (m_OnRecvToneDetectedDelegate != null)
             {
-                m_OnRecvToneDetectedDelegate(a, b);
+                m_OnRecvToneDetectedDelegate(ChanID, Freq);
                 return;
             }
         }
@@ -80,11 +80,11 @@ namespace RalsaRex
         /// <summary>
         /// The three strings are handed on as received; a null string reaches the handler as null.
         /// </summary>
-        public void OnRecvNotifyPresence(int a, string b, string c, string d)
+        public void OnRecvNotifyPresence(int ID, string SubscriptionState, string ContentType, string ContentInfo)
         {
             if (m_OnRecvNotifyPresenceDelegate != null)
             {
-                m_OnRecvNotifyPresenceDelegate(a, b, c, d);
+                m_OnRecvNotifyPresenceDelegate(ID, SubscriptionState, ContentType, ContentInfo);
                 return;
             }
         }
@@ -93,38 +93,38 @@ namespace RalsaRex
         /// The same pattern applies here and in every method below: one null check, then one
         /// forwarded call with the arguments in the same order.
         /// </summary>
-        public void OnRecvMessageText(int a, string b, string c, string d, string e, string f)
+        public void OnRecvMessageText(int ChanID, string FromAddr, string ToAddr, string DestAddr, string ViaAddr, string MsgContent)
         {
             if (m_OnRecvMessageTextDelegate != null)
             {
-                m_OnRecvMessageTextDelegate(a, b, c, d, e, f);
+                m_OnRecvMessageTextDelegate(ChanID, FromAddr, ToAddr, DestAddr, ViaAddr, MsgContent);
                 return;
             }
         }
 
-        public void OnRecvMessageTextDelivered(int a, int b, string c)
+        public void OnRecvMessageTextDelivered(int ChanID, int MsgCode, string MsgTxt)
         {
             if (m_OnRecvMessageTextDeliveredDelegate != null)
             {
-                m_OnRecvMessageTextDeliveredDelegate(a, b, c);
+                m_OnRecvMessageTextDeliveredDelegate(ChanID, MsgCode, MsgTxt);
                 return;
             }
         }
 
-        public void OnCallIdleEx(int a, int b, string c)
+        public void OnCallIdleEx(int ChanID, int Code, string Desc)
         {
             if (m_OnCallIdleExDelegate != null)
             {
-                m_OnCallIdleExDelegate(a, b, c);
+                m_OnCallIdleExDelegate(ChanID, Code, Desc);
                 return;
             }
         }
 
-        public void OnProxyUserSubscribed(int a, string b, string c, string d, string e, string f, string g, int h)
+        public void OnProxyUserSubscribed(int ProxyID, string FromID, string ToID, string URI, string ViaAddr, string CallID, string SrcIP, int SrcPort)
         {
             if (m_OnProxyUserSubscribedDelegate != null)
             {
-                m_OnProxyUserSubscribedDelegate(a, b, c, d, e, f, g, h);
+                m_OnProxyUserSubscribedDelegate(ProxyID, FromID, ToID, URI, ViaAddr, CallID, SrcIP, SrcPort);
                 return;
             }
         }
@@ -133,11 +133,11 @@ namespace RalsaRex
         /// Integers and strings alternate in this signature, so a handler must match each position
         /// exactly; swapping two adjacent arguments would not compile.
         /// </summary>
-        public void OnSIPMsg(int a, string b, int c, string d, int e, string f, int g)
+        public void OnSIPMsg(int MsgDir, string SrcIP, int SrcPort, string DestIP, int DestPort, string Msg, int MsgLength)
         {
             if (m_OnSIPMsgDelegate != null)
             {
-                m_OnSIPMsgDelegate(a, b, c, d, e, f, g);
+                m_OnSIPMsgDelegate(MsgDir, SrcIP, SrcPort, DestIP, DestPort, Msg, MsgLength);
                 return;
             }
         }
@@ -146,11 +146,11 @@ namespace RalsaRex
         /// The twelve arguments are forwarded unchanged. The DateTime value arrives already
         /// converted from the COM date type by interop.
         /// </summary>
-        public void OnProxyUserRegisteredEx(int a, string b, System.DateTime c, int d, string e, string f, string g, int h, string i, string j, string k, int l)
+        public void OnProxyUserRegisteredEx(int ProxyID, string UserName, System.DateTime RegTime, int ExpireSec, string OriginalContactAddr, string MappedContactAddr, string UserAgentName, int UserAgentNatType, string FromID, string ToID, string MsgSrcIP, int MsgSrcPort)
         {
             if (m_OnProxyUserRegisteredExDelegate != null)
             {
-                m_OnProxyUserRegisteredExDelegate(a, b, c, d, e, f, g, h, i, j, k, l);
+                m_OnProxyUserRegisteredExDelegate(ProxyID, UserName, RegTime, ExpireSec, OriginalContactAddr, MappedContactAddr, UserAgentName, UserAgentNatType, FromID, ToID, MsgSrcIP, MsgSrcPort);
                 return;
             }
         }
@@ -159,110 +159,110 @@ namespace RalsaRex
         /// Eleven arguments are forwarded in order. Only the seventh is an int, and the handler
         /// type has to match that layout.
         /// </summary>
-        public void OnCallOfferedEx(int a, string b, string c, string d, string e, string f, int g, string h, string i, string j, string k)
+        public void OnCallOfferedEx(int ChanID, string Caller, string Called, string DestAddr, string ViaAddr, string FromIP, int FromPort, string OrgSIPTxt, string Reserved1, string Reserved2, string Reserved3)
         {
             if (m_OnCallOfferedExDelegate != null)
             {
-                m_OnCallOfferedExDelegate(a, b, c, d, e, f, g, h, i, j, k);
+                m_OnCallOfferedExDelegate(ChanID, Caller, Called, DestAddr, ViaAddr, FromIP, FromPort, OrgSIPTxt, Reserved1, Reserved2, Reserved3);
                 return;
             }
         }
 
-        public void OnCallConnected(int a)
+        public void OnCallConnected(int ChanID)
         {
             if (m_OnCallConnectedDelegate != null)
             {
-                m_OnCallConnectedDelegate(a);
+                m_OnCallConnectedDelegate(ChanID);
                 return;
             }
         }
 
-        public void OnCallOffered(int a, string b, string c, string d, string e, string f, int g)
+        public void OnCallOffered(int ChanID, string Caller, string Callee, string DestAddr, string ViaAddr, string IPAddr, int IPPort)
         {
             if (m_OnCallOfferedDelegate != null)
             {
-                m_OnCallOfferedDelegate(a, b, c, d, e, f, g);
+                m_OnCallOfferedDelegate(ChanID, Caller, Callee, DestAddr, ViaAddr, IPAddr, IPPort);
                 return;
             }
         }
 
-        public void OnCallDialing(int a, string b, string c)
+        public void OnCallDialing(int ChanID, string Caller, string Callee)
         {
             if (m_OnCallDialingDelegate != null)
             {
-                m_OnCallDialingDelegate(a, b, c);
+                m_OnCallDialingDelegate(ChanID, Caller, Callee);
                 return;
             }
         }
 
-        public void OnCallRinging(int a)
+        public void OnCallRinging(int ChanID)
         {
             if (m_OnCallRingingDelegate != null)
             {
-                m_OnCallRingingDelegate(a);
+                m_OnCallRingingDelegate(ChanID);
                 return;
             }
         }
 
-        public void OnCallIdle(int a)
+        public void OnCallIdle(int ChanID)
         {
             if (m_OnCallIdleDelegate != null)
             {
-                m_OnCallIdleDelegate(a);
+                m_OnCallIdleDelegate(ChanID);
                 return;
             }
         }
 
-        public void OnCallHolding(int a, int b)
+        public void OnCallHolding(int ChanID, int HoldOnStatus)
         {
             if (m_OnCallHoldingDelegate != null)
             {
-                m_OnCallHoldingDelegate(a, b);
+                m_OnCallHoldingDelegate(ChanID, HoldOnStatus);
                 return;
             }
         }
 
-        public void OnCallTransfering(int a, string b, string c, string d, string e)
+        public void OnCallTransfering(int ChanID, string DestAddr, string ReplaceCallID, string ReplaceFromTag, string ReplaceToTag)
         {
             if (m_OnCallTransferingDelegate != null)
             {
-                m_OnCallTransferingDelegate(a, b, c, d, e);
+                m_OnCallTransferingDelegate(ChanID, DestAddr, ReplaceCallID, ReplaceFromTag, ReplaceToTag);
                 return;
             }
         }
 
-        public void OnAudioPlayDone(int a, int b, string c)
+        public void OnAudioPlayDone(int ChanID, int DoneReason, string DTMFStr)
         {
             if (m_OnAudioPlayDoneDelegate != null)
             {
-                m_OnAudioPlayDoneDelegate(a, b, c);
+                m_OnAudioPlayDoneDelegate(ChanID, DoneReason, DTMFStr);
                 return;
             }
         }
 
-        public void OnAudioRecordDone(int a, int b, string c)
+        public void OnAudioRecordDone(int ChanID, int DoneReason, string DTMFStr)
         {
             if (m_OnAudioRecordDoneDelegate != null)
             {
-                m_OnAudioRecordDoneDelegate(a, b, c);
+                m_OnAudioRecordDoneDelegate(ChanID, DoneReason, DTMFStr);
                 return;
             }
         }
 
-        public void OnAudioStatus(int a, int b, int c)
+        public void OnAudioStatus(int ChanID, int ResType, int StatusCode)
         {
             if (m_OnAudioStatusDelegate != null)
             {
-                m_OnAudioStatusDelegate(a, b, c);
+                m_OnAudioStatusDelegate(ChanID, ResType, StatusCode);
                 return;
             }
         }
 
-        public void OnDTMFDone(int a, int b, string c)
+        public void OnDTMFDone(int ChanID, int DoneReason, string DTMFStr)
         {
             if (m_OnDTMFDoneDelegate != null)
             {
-                m_OnDTMFDoneDelegate(a, b, c);
+                m_OnDTMFDoneDelegate(ChanID, DoneReason, DTMFStr);
                 return;
             }
         }
@@ -271,11 +271,11 @@ namespace RalsaRex
         /// The middle argument is a short, unlike the int arguments around it, and is passed on
         /// without widening.
         /// </summary>
-        public void OnDTMFKeyDown(int a, short b, int c)
+        public void OnDTMFKeyDown(int ChanID, short KeyValue, int ClockTicks)
         {
             if (m_OnDTMFKeyDownDelegate != null)
             {
-                m_OnDTMFKeyDownDelegate(a, b, c);
+                m_OnDTMFKeyDownDelegate(ChanID, KeyValue, ClockTicks);
                 return;
             }
         }
@@ -283,74 +283,74 @@ namespace RalsaRex
         /// <summary>
         /// Same layout as OnDTMFKeyDown, with a short in the middle position.
         /// </summary>
-        public void OnDTMFKeyUp(int a, short b, int c)
+        public void OnDTMFKeyUp(int ChanID, short KeyValue, int ClockTicks)
         {
             if (m_OnDTMFKeyUpDelegate != null)
             {
-                m_OnDTMFKeyUpDelegate(a, b, c);
+                m_OnDTMFKeyUpDelegate(ChanID, KeyValue, ClockTicks);
                 return;
             }
         }
 
-        public void OnRecvStatus(int a, int b, int c)
+        public void OnRecvStatus(int ChanID1, int ChanID2, int ChanStatus)
         {
             if (m_OnRecvStatusDelegate != null)
             {
-                m_OnRecvStatusDelegate(a, b, c);
+                m_OnRecvStatusDelegate(ChanID1, ChanID2, ChanStatus);
                 return;
             }
         }
 
-        public void OnRecvRegStatus(int a, int b, int c)
+        public void OnRecvRegStatus(int SIPAccID, int Status, int RegUnixTime)
         {
             if (m_OnRecvRegStatusDelegate != null)
             {
-                m_OnRecvRegStatusDelegate(a, b, c);
+                m_OnRecvRegStatusDelegate(SIPAccID, Status, RegUnixTime);
                 return;
             }
         }
 
-        public void OnRecvError(int a, int b)
+        public void OnRecvError(int ChanID, int ErrCode)
         {
             if (m_OnRecvErrorDelegate != null)
             {
-                m_OnRecvErrorDelegate(a, b);
+                m_OnRecvErrorDelegate(ChanID, ErrCode);
                 return;
             }
         }
 
-        public void OnNotifySimpleMsgSummary(string a, string b, string c)
+        public void OnNotifySimpleMsgSummary(string MsgWaiting, string MsgAccount, string VoiceMsg)
         {
             if (m_OnNotifySimpleMsgSummaryDelegate != null)
             {
-                m_OnNotifySimpleMsgSummaryDelegate(a, b, c);
+                m_OnNotifySimpleMsgSummaryDelegate(MsgWaiting, MsgAccount, VoiceMsg);
                 return;
             }
         }
 
-        public void OnRecvTimer(int a)
+        public void OnRecvTimer(int ChanID)
         {
             if (m_OnRecvTimerDelegate != null)
             {
-                m_OnRecvTimerDelegate(a);
+                m_OnRecvTimerDelegate(ChanID);
                 return;
             }
         }
 
-        public void OnVoiceActivityDetected(int a, int b, int c, int d, int e)
+        public void OnVoiceActivityDetected(int ChanID, int VoiceDir, int VoiceOn, int Level, int Reserved)
         {
             if (m_OnVoiceActivityDetectedDelegate != null)
             {
-                m_OnVoiceActivityDetectedDelegate(a, b, c, d, e);
+                m_OnVoiceActivityDetectedDelegate(ChanID, VoiceDir, VoiceOn, Level, Reserved);
                 return;
             }
         }
 
-        public void OnAudioStatusEx(int a, int b, int c, int d)
+        public void OnAudioStatusEx(int ChanID, int ResType, int StatusCode, int ByteOffset)
         {
             if (m_OnAudioStatusExDelegate != null)
             {
-                m_OnAudioStatusExDelegate(a, b, c, d);
+                m_OnAudioStatusExDelegate(ChanID, ResType, StatusCode, ByteOffset);
                 return;
             }
         }
@@ -360,13 +360,13 @@ namespace RalsaRex
         /// the same variable is passed on by ref, that new value flows back to the caller. With no
         /// handler attached, the caller gets back the string it sent.
         /// </summary>
-        public void OnProxyNewCallSession(ref string a, int b, int c, int d, string e, string f, string g, string h, string i, string j, int k, int l)
+        public void OnProxyNewCallSession(ref string ResultStr, int ProxyID, int SessionID, int MsgHandle, string AuthID, string FromID, string ToID, string RequestURI, string RequestVia, string MsgIPAddr, int MsgIPPort, int Credit)
         {
             if (m_OnProxyNewCallSessionDelegate != null)
             {
-                // Passing a by ref is what carries the handler's change back; passing a copy would
-                // lose it.
-                m_OnProxyNewCallSessionDelegate(ref a, b, c, d, e, f, g, h, i, j, k, l);
+                // Passing ResultStr by ref is what carries the handler's change back; passing a copy
+                // would lose it.
+                m_OnProxyNewCallSessionDelegate(ref ResultStr, ProxyID, SessionID, MsgHandle, AuthID, FromID, ToID, RequestURI, RequestVia, MsgIPAddr, MsgIPPort, Credit);
                 return;
             }
         }
@@ -375,11 +375,11 @@ namespace RalsaRex
         /// The two DateTime arguments keep their positions as the third and fourth arguments, so
         /// the handler must not reorder them.
         /// </summary>
-        public void OnProxyCallSessionStatus(int a, int b, System.DateTime c, System.DateTime d, int e, string f, string g, string h, string i, string j)
+        public void OnProxyCallSessionStatus(int ProxyID, int SessionID, System.DateTime BeginTime, System.DateTime EndTime, int Status, string FromID, string ToID, string RequestURI, string RequestVia, string RealContactAddr)
         {
             if (m_OnProxyCallSessionStatusDelegate != null)
             {
-                m_OnProxyCallSessionStatusDelegate(a, b, c, d, e, f, g, h, i, j);
+                m_OnProxyCallSessionStatusDelegate(ProxyID, SessionID, BeginTime, EndTime, Status, FromID, ToID, RequestURI, RequestVia, RealContactAddr);
                 return;
             }
         }
@@ -387,11 +387,11 @@ namespace RalsaRex
         /// <summary>
         /// The DateTime arguments here are the eighth and ninth, between the string and int groups.
         /// </summary>
-        public void OnProxyCallTransaction(int a, int b, string c, string d, string e, string f, string g, System.DateTime h, System.DateTime i, int j, int k, string l)
+        public void OnProxyCallTransaction(int ProxyID, int SessionID, string FromID, string ToID, string RequestURI, string RequestVia, string RealContactAddr, System.DateTime BeginTime, System.DateTime EndTime, int StatusCode, int ResultCode, string ResultStr)
         {
             if (m_OnProxyCallTransactionDelegate != null)
             {
-                m_OnProxyCallTransactionDelegate(a, b, c, d, e, f, g, h, i, j, k, l);
+                m_OnProxyCallTransactionDelegate(ProxyID, SessionID, FromID, ToID, RequestURI, RequestVia, RealContactAddr, BeginTime, EndTime, StatusCode, ResultCode, ResultStr);
                 return;
             }
         }
@@ -400,29 +400,29 @@ namespace RalsaRex
         /// Seven ints are forwarded with no checks, so a handler must not rely on any range or sign
         /// for them.
         /// </summary>
-        public void OnRTPPacket(int a, int b, int c, int d, int e, int f, int g)
+        public void OnRTPPacket(int ChanID, int InPacket, int AudioFmt, int SequenceNum, int TimeStamp, int BufAddr, int BufLen)
         {
             if (m_OnRTPPacketDelegate != null)
             {
-                m_OnRTPPacketDelegate(a, b, c, d, e, f, g);
+                m_OnRTPPacketDelegate(ChanID, InPacket, AudioFmt, SequenceNum, TimeStamp, BufAddr, BufLen);
                 return;
             }
         }
 
-        public void OnDetectHumanVoiceDone(int a, int b)
+        public void OnDetectHumanVoiceDone(int ChanID, int Result)
         {
             if (m_OnDetectHumanVoiceDoneDelegate != null)
             {
-                m_OnDetectHumanVoiceDoneDelegate(a, b);
+                m_OnDetectHumanVoiceDoneDelegate(ChanID, Result);
                 return;
             }
         }
 
-        public void OnRecvNoAudio(int a, int b)
+        public void OnRecvNoAudio(int ChanID, int Reserved)
         {
             if (m_OnRecvNoAudioDelegate != null)
             {
-                m_OnRecvNoAudioDelegate(a, b);
+                m_OnRecvNoAudioDelegate(ChanID, Reserved);
                 return;
             }
         }
@@ -431,56 +431,56 @@ namespace RalsaRex
         /// This is a shorter form of OnProxyUserRegisteredEx with its own handler field. Assigning
         /// one field does not cause the other event to be delivered.
         /// </summary>
-        public void OnProxyUserRegistered(int a, string b, System.DateTime c, int d, string e, string f, int g, string h, string i)
+        public void OnProxyUserRegistered(int ProxyID, string UserName, System.DateTime RegTime, int ExpireSec, string ContactAddr, string UserAgentName, int UserAgentNatType, string FromID, string ToID)
         {
             if (m_OnProxyUserRegisteredDelegate != null)
             {
-                m_OnProxyUserRegisteredDelegate(a, b, c, d, e, f, g, h, i);
+                m_OnProxyUserRegisteredDelegate(ProxyID, UserName, RegTime, ExpireSec, ContactAddr, UserAgentName, UserAgentNatType, FromID, ToID);
                 return;
             }
         }
 
-        public void OnRecvDXAudioStatus(int a, int b, string c)
+        public void OnRecvDXAudioStatus(int ChanID, int Status, string AudioFile)
         {
             if (m_OnRecvDXAudioStatusDelegate != null)
             {
-                m_OnRecvDXAudioStatusDelegate(a, b, c);
+                m_OnRecvDXAudioStatusDelegate(ChanID, Status, AudioFile);
                 return;
             }
         }
 
-        public void OnConfAudioStatus(int a, int b, int c, int d)
+        public void OnConfAudioStatus(int ConfID, int ResType, int StatusCode, int BytesDone)
         {
             if (m_OnConfAudioStatusDelegate != null)
             {
-                m_OnConfAudioStatusDelegate(a, b, c, d);
+                m_OnConfAudioStatusDelegate(ConfID, ResType, StatusCode, BytesDone);
                 return;
             }
         }
 
-        public void OnConfAudioPlayDone(int a, int b, string c)
+        public void OnConfAudioPlayDone(int ConfID, int DoneReason, string DTMFStr)
         {
             if (m_OnConfAudioPlayDoneDelegate != null)
             {
-                m_OnConfAudioPlayDoneDelegate(a, b, c);
+                m_OnConfAudioPlayDoneDelegate(ConfID, DoneReason, DTMFStr);
                 return;
             }
         }
 
-        public void OnConfAudioRecordDone(int a, int b, string c)
+        public void OnConfAudioRecordDone(int ConfID, int DoneReason, string DTMFStr)
         {
             if (m_OnConfAudioRecordDoneDelegate != null)
             {
-                m_OnConfAudioRecordDoneDelegate(a, b, c);
+                m_OnConfAudioRecordDoneDelegate(ConfID, DoneReason, DTMFStr);
                 return;
             }
         }
 
-        public void OnCallSessionProgress(int a)
+        public void OnCallSessionProgress(int ChanID)
         {
             if (m_OnCallSessionProgressDelegate != null)
             {
-                m_OnCallSessionProgressDelegate(a);
+                m_OnCallSessionProgressDelegate(ChanID);
                 return;
             }
         }
