@@ -56,7 +56,7 @@ namespace RalsaRex {
             // m_ConnectionPoint and the list then stay null, and the next add tries the lookup
             // again.
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             // Init makes a new list each time it runs, so no helper advised on an earlier
             // connection point is carried over to a new one.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
