@@ -10,8 +10,8 @@ namespace RalsaRex {
     /// </summary>
     [ComImport()]
     [Guid("F2A6A592-BBB1-41DF-9653-D069B4D5C977")]
-    [InterfaceType(2)]
-    [TypeLibType(4112)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden)]
     public interface _DGTSIPAPI {
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace RalsaRex
 	/// delegate beside it. Adding a handler to a COM object of the control creates the provider named
 	/// here, which advises a sink helper on the control's connection point for that handler.
 	/// </summary>
-	[ComEventInterface(typeof(_DGTSIPAPIEvents), typeof(_DGTSIPAPIEvents_EventProvider)), ComVisible(false), TypeLibType((short)16)]
+	[ComEventInterface(typeof(_DGTSIPAPIEvents), typeof(_DGTSIPAPIEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
 	public interface _DGTSIPAPIEvents_Event
 	{
 		event _DGTSIPAPIEvents_OnCallConnectedEventHandler OnCallConnected;
