@@ -1065,7 +1065,7 @@ namespace GTAPIASM
         // restart is lost.
         m_UserObj = new object[20];
         for (int index = 0; index < 20; ++index)
-          m_UserObj[index] = (object) null;
+          m_UserObj[index] = null;
         // The native start result is kept but does not stop the rest. The channel array is still
         // built when the start fails, from whatever count the engine then reports.
         bool flag = GTAPIEnv.GTAPI_StartServer() == 1;
@@ -1087,11 +1087,11 @@ namespace GTAPIASM
       public bool StopServer()
       {
         for (int index = 0; (long) index < (long) this.GetChannelCount(); ++index)
-          this.m_pChans[index] = (GTAPIChan) null;
-        this.m_pChans = (GTAPIChan[]) null;
+          this.m_pChans[index] = null;
+        this.m_pChans = null;
         for (int index = 0; index < 20; ++index)
-          this.m_UserObj[index] = (object) null;
-        this.m_UserObj = (object[]) null;
+          this.m_UserObj[index] = null;
+        this.m_UserObj = null;
         // Only a native result of 1 counts as success.
         return GTAPIEnv.GTAPI_StopServer() == 1;
       }
@@ -2015,7 +2015,7 @@ namespace GTAPIASM
       {
         GTAPIChan gtapiChan = GetChannel(ch);
         if (gtapiChan == null || idx < 0 || idx >= 20)
-          return (object) null;
+          return null;
         return gtapiChan.UserObj[idx];
       }
 
@@ -2034,7 +2034,7 @@ namespace GTAPIASM
       public object GetUserObj(int idx)
       {
         if (this.m_UserObj == null || idx < 0 || idx >= 20)
-          return (object) null;
+          return null;
         return this.m_UserObj[idx];
       }
 
@@ -3616,8 +3616,8 @@ namespace GTAPIASM
       public void DestroyEnv()
       {
         GTAPIEnv.GTAPI_Destroy_Env();
-        GTAPIEnv.g_Env = (GTAPIEnv) null;
-        this.m_eventQueue = (Queue<GTAPI_Event>) null;
+        GTAPIEnv.g_Env = null;
+        this.m_eventQueue = null;
       }
 
       public void SetMainWnd(IntPtr wnd)
@@ -3634,7 +3634,7 @@ namespace GTAPIASM
       {
         if (this.m_eventQueue == null || GTAPIEnv.g_Env == null)
           return;
-        GTAPI_Event gtapiEvent = (GTAPI_Event) null;
+        GTAPI_Event gtapiEvent = null;
         // The shared queue is drained into a local queue under the lock. The lock is then released
         // before any handler runs. This lets handlers call into the engine, and lets native
         // threads keep enqueuing, without waiting on this thread.
@@ -3825,7 +3825,7 @@ namespace GTAPIASM
       public GTAPIChan GetChannel(int idx)
       {
         if (idx < 0 || (long) idx >= (long) this.GetChannelCount() || this.m_pChans == null || idx >= this.m_pChans.Length)
-          return (GTAPIChan) null;
+          return null;
         return this.m_pChans[idx];
       }
 
