@@ -725,7 +725,7 @@ namespace GTAPIASM
       {
         // The empty string and port 0 are what this wrapper sends when the caller has no explicit
         // destination to give.
-        GTAPIEnv.GTAPI_Send_MakeEx(ch, calledNum, callerNum, sURI, sContact, sAuthName, sAuthPassword, "", (ushort)0);
+        GTAPIEnv.GTAPI_Send_MakeEx(ch, calledNum, callerNum, sURI, sContact, sAuthName, sAuthPassword, "", 0);
       }
 
       public void Send_Make(int ch,
@@ -1071,10 +1071,10 @@ namespace GTAPIASM
         bool flag = GTAPIEnv.GTAPI_StartServer() == 1;
         // The channel count is read after the native start, since the engine decides it. With a
         // count of zero, the array is empty and GetChannel returns null for every index.
-        this.m_pChans = new GTAPIChan[(long) this.GetChannelCount()];
-        // The count is asked for again on each loop pass. The (long) casts compare the int index
-        // with the unsigned count without a signed/unsigned mismatch.
-        for (int index = 0; (long) index < (long) this.GetChannelCount(); ++index)
+        this.m_pChans = new GTAPIChan[this.GetChannelCount()];
+        // The count is asked for again on each loop pass. The int index is compared with the
+        // unsigned count as long, without a signed/unsigned mismatch.
+        for (int index = 0; index < this.GetChannelCount(); ++index)
           this.m_pChans[index] = new GTAPIChan(this, index);
         return flag;
       }
@@ -1086,7 +1086,7 @@ namespace GTAPIASM
       /// </summary>
       public bool StopServer()
       {
-        for (int index = 0; (long) index < (long) this.GetChannelCount(); ++index)
+        for (int index = 0; index < this.GetChannelCount(); ++index)
           this.m_pChans[index] = null;
         this.m_pChans = null;
         for (int index = 0; index < 20; ++index)
@@ -3033,7 +3033,7 @@ namespace GTAPIASM
           Param8 = to_id,
           Param9 = mapped_contact,
           Param10 = src_ip,
-          ChanID = (int) src_port
+          ChanID = src_port
         };
         if (GTAPIEnv.g_Env == null)
           return;
@@ -3824,7 +3824,7 @@ namespace GTAPIASM
       /// </summary>
       public GTAPIChan GetChannel(int idx)
       {
-        if (idx < 0 || (long) idx >= (long) this.GetChannelCount() || this.m_pChans == null || idx >= this.m_pChans.Length)
+        if (idx < 0 || idx >= this.GetChannelCount() || this.m_pChans == null || idx >= this.m_pChans.Length)
           return null;
         return this.m_pChans[idx];
       }
