@@ -1175,22 +1175,22 @@ namespace GTAPIASM
 
       public static string MakeSIPAddrByContactInfo(string sipAddr)
       {
-        string sipAddressInfo1 = GTAPIEnv.GetSIPAddressInfo(1, sipAddr);
-        string sipAddressInfo2 = GTAPIEnv.GetSIPAddressInfo(2, sipAddr);
-        string sipAddressInfo3 = GTAPIEnv.GetSIPAddressInfo(3, sipAddr);
+        string user = GTAPIEnv.GetSIPAddressInfo(1, sipAddr);
+        string host = GTAPIEnv.GetSIPAddressInfo(2, sipAddr);
+        string port = GTAPIEnv.GetSIPAddressInfo(3, sipAddr);
         // The host is required. If it cannot be found, the result is an empty string rather than a
         // partial URI.
-        if (sipAddressInfo2.Length == 0)
+        if (host.Length == 0)
           return "";
-        if (sipAddressInfo1.Length > 0)
+        if (user.Length > 0)
         {
-          if (sipAddressInfo3.Length > 0)
-            return "<sip:" + sipAddressInfo1 + "@" + sipAddressInfo2 + ":" + sipAddressInfo3 + ">";
-          return "<sip:" + sipAddressInfo1 + "@" + sipAddressInfo2 + ">";
+          if (port.Length > 0)
+            return "<sip:" + user + "@" + host + ":" + port + ">";
+          return "<sip:" + user + "@" + host + ">";
         }
-        if (sipAddressInfo3.Length > 0)
-          return "<sip:" + sipAddressInfo2 + ":" + sipAddressInfo3 + ">";
-        return "<sip:" + sipAddressInfo2 + ">";
+        if (port.Length > 0)
+          return "<sip:" + host + ":" + port + ">";
+        return "<sip:" + host + ">";
       }
 
       /// <summary>
@@ -1215,80 +1215,80 @@ namespace GTAPIASM
         }
         if (flag == 0)
         {
-          int startIndex2 = sipAddr.IndexOf("<sip:");
+          int schemeIndex = sipAddr.IndexOf("<sip:");
           // When "<sip:" is at position 0, there is no display name, so the result is "". It is
           // the empty string, not a null.
-          if (startIndex2 == -1 || startIndex2 == 0)
+          if (schemeIndex == -1 || schemeIndex == 0)
             return "";
           // The display name is returned as written, including any quotes and trailing space in
           // front of "<".
-          return sipAddr.Substring(0, startIndex2);
+          return sipAddr.Substring(0, schemeIndex);
         }
         if (flag == 1)
         {
-          int num = sipAddr.IndexOf("<sip:");
-          if (num == -1)
+          int schemeIndex = sipAddr.IndexOf("<sip:");
+          if (schemeIndex == -1)
             return "";
           // The 5 skips the five characters of "<sip:", so the user part starts right after the
           // scheme.
-          int startIndex2 = num + 5;
-          int index = sipAddr.IndexOf('@', startIndex2);
+          int userStart = schemeIndex + 5;
+          int atIndex = sipAddr.IndexOf('@', userStart);
           // An address without '@' after the scheme has no user part.
-          if (index == -1)
+          if (atIndex == -1)
             return "";
-          return sipAddr.Substring(startIndex2, index - startIndex2);
+          return sipAddr.Substring(userStart, atIndex - userStart);
         }
         if (flag == 2)
         {
           // The host starts after the first '@' in the string. If there is no '@', it starts right
           // after "<sip:".
-          int startIndex2 = sipAddr.IndexOf('@');
-          if (startIndex2 == -1)
+          int hostStart = sipAddr.IndexOf('@');
+          if (hostStart == -1)
           {
-            startIndex2 = sipAddr.IndexOf("<sip:");
-            if (startIndex2 == -1)
+            hostStart = sipAddr.IndexOf("<sip:");
+            if (hostStart == -1)
               return "";
-            startIndex2 += 5;
+            hostStart += 5;
           }
           else
-            ++startIndex2;
+            ++hostStart;
           // The host runs to the closing '>'. If there is no '>', it runs to the end of the
           // string.
-          int index = sipAddr.IndexOf('>', startIndex2);
-          string str = index != -1 ? sipAddr.Substring(startIndex2, index - startIndex2) : sipAddr.Substring(startIndex2);
-          int num = str.IndexOf(';');
-          if (num != -1)
-            str = str.Substring(0, num);
-          int startIndex3 = str.IndexOf(':');
-          if (startIndex3 != -1)
-            str = str.Substring(0, startIndex3);
-          return str;
+          int hostEnd = sipAddr.IndexOf('>', hostStart);
+          string host = hostEnd != -1 ? sipAddr.Substring(hostStart, hostEnd - hostStart) : sipAddr.Substring(hostStart);
+          int paramIndex = host.IndexOf(';');
+          if (paramIndex != -1)
+            host = host.Substring(0, paramIndex);
+          int portIndex = host.IndexOf(':');
+          if (portIndex != -1)
+            host = host.Substring(0, portIndex);
+          return host;
         }
         if (flag != 3)
           return "";
         // The port is located the same way as the host for flag 2, but here the text after ':' is
         // kept.
-        int length1 = sipAddr.IndexOf('@');
-        if (length1 == -1)
+        int hostPortStart = sipAddr.IndexOf('@');
+        if (hostPortStart == -1)
         {
-          length1 = sipAddr.IndexOf("<sip:");
-          if (length1 == -1)
+          hostPortStart = sipAddr.IndexOf("<sip:");
+          if (hostPortStart == -1)
             return "";
-          length1 += 5;
+          hostPortStart += 5;
         }
         else
-          ++length1;
-        int length2 = sipAddr.IndexOf('>', length1);
-        string str1 = length2 != -1 ? sipAddr.Substring(length1, length2 - length1) : sipAddr.Substring(length1);
-        int startIndex4 = str1.IndexOf(';');
-        if (startIndex4 != -1)
-          str1 = str1.Substring(0, startIndex4);
-        int num1 = str1.IndexOf(':');
+          ++hostPortStart;
+        int hostPortEnd = sipAddr.IndexOf('>', hostPortStart);
+        string hostPort = hostPortEnd != -1 ? sipAddr.Substring(hostPortStart, hostPortEnd - hostPortStart) : sipAddr.Substring(hostPortStart);
+        int semicolonIndex = hostPort.IndexOf(';');
+        if (semicolonIndex != -1)
+          hostPort = hostPort.Substring(0, semicolonIndex);
+        int colonIndex = hostPort.IndexOf(':');
         // With no ':' in the host part, there is no port, and the result is "" rather than a
         // default port number.
-        if (num1 == -1)
+        if (colonIndex == -1)
           return "";
-        return str1.Substring(num1 + 1);
+        return hostPort.Substring(colonIndex + 1);
       }
 
       /// <summary>
