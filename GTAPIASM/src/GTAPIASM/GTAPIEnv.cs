@@ -1068,7 +1068,7 @@ namespace GTAPIASM
           m_UserObj[index] = null;
         // The native start result is kept but does not stop the rest. The channel array is still
         // built when the start fails, from whatever count the engine then reports.
-        bool flag = GTAPIEnv.GTAPI_StartServer() == 1;
+        bool started = GTAPIEnv.GTAPI_StartServer() == 1;
         // The channel count is read after the native start, since the engine decides it. With a
         // count of zero, the array is empty and GetChannel returns null for every index.
         this.m_pChans = new GTAPIChan[this.GetChannelCount()];
@@ -1076,7 +1076,7 @@ namespace GTAPIASM
         // unsigned count as long, without a signed/unsigned mismatch.
         for (int index = 0; index < this.GetChannelCount(); ++index)
           this.m_pChans[index] = new GTAPIChan(this, index);
-        return flag;
+        return started;
       }
 
       /// <summary>
@@ -1465,7 +1465,7 @@ namespace GTAPIASM
       /// </summary>
       public static uint GetSoundDeviceCount()
       {
-        uint num = 0;
+        uint count = 0;
         if (GTAPIEnv.g_MixerType == 1)
         {
           try
@@ -1474,7 +1474,7 @@ namespace GTAPIASM
           }
           catch (Exception ex)
           {
-            num = 0U;
+            count = 0U;
             GTAPIEnv.GTAPI_LOG_Trace(1, ex.ToString());
           }
         }
@@ -1483,15 +1483,15 @@ namespace GTAPIASM
           try
           {
             // In mixer mode, this counts every mixer device, not only playback or capture devices.
-            num = Convert.ToUInt32(GTAPIEnv.g_Mixer.Devices.Count);
+            count = Convert.ToUInt32(GTAPIEnv.g_Mixer.Devices.Count);
           }
           catch (Exception ex)
           {
-            num = 0U;
+            count = 0U;
             GTAPIEnv.GTAPI_LOG_Trace(1, ex.ToString());
           }
         }
-        return num;
+        return count;
       }
 
       /// <summary>
@@ -3638,7 +3638,7 @@ namespace GTAPIASM
         // The shared queue is drained into a local queue under the lock. The lock is then released
         // before any handler runs. This lets handlers call into the engine, and lets native
         // threads keep enqueuing, without waiting on this thread.
-        Queue<GTAPI_Event> gtapiEventQueue = new Queue<GTAPI_Event>();
+        Queue<GTAPI_Event> localQueue = new Queue<GTAPI_Event>();
         Queue<GTAPI_Event> eventQueue;
         Monitor.Enter(eventQueue = this.m_eventQueue);
         try
@@ -3648,7 +3648,7 @@ namespace GTAPIASM
             gtapiEvent = this.m_eventQueue.Dequeue();
             // Null entries are skipped when draining.
             if (gtapiEvent != null)
-              gtapiEventQueue.Enqueue(gtapiEvent);
+              localQueue.Enqueue(gtapiEvent);
           }
         }
         finally
@@ -3657,14 +3657,14 @@ namespace GTAPIASM
         }
         try
         {
-        while (gtapiEventQueue.Count > 0)
+        while (localQueue.Count > 0)
         {
-          gtapiEvent = gtapiEventQueue.Dequeue();
+          gtapiEvent = localQueue.Dequeue();
           if (gtapiEvent != null)
           {
             // Each handler is timed. One that takes more than 2 seconds is traced at level 1 with
             // its event id and channel id. The event is still fully handled.
-            DateTime now = DateTime.Now;
+            DateTime handlerStart = DateTime.Now;
             switch (gtapiEvent.EventID)
             {
               case 1:
@@ -3791,7 +3791,7 @@ namespace GTAPIASM
                 break;
             }
             DateTime dateTime = DateTime.Now;
-            TimeSpan timeSpan = dateTime - now;
+            TimeSpan timeSpan = dateTime - handlerStart;
             if (timeSpan.TotalSeconds > 2.0)
               this.LOG_Trace(1, "GTAPIASM::ProcessGTAPIEvent spent " + timeSpan.TotalSeconds.ToString() + " seconds on event " + gtapiEvent.EventID.ToString() + " channel id " + gtapiEvent.ChanID.ToString());
           }
@@ -3805,9 +3805,9 @@ namespace GTAPIASM
           try
           {
             while (eventQueue.Count > 0)
-              gtapiEventQueue.Enqueue(eventQueue.Dequeue());
-            while (gtapiEventQueue.Count > 0)
-              eventQueue.Enqueue(gtapiEventQueue.Dequeue());
+              localQueue.Enqueue(eventQueue.Dequeue());
+            while (localQueue.Count > 0)
+              eventQueue.Enqueue(localQueue.Dequeue());
           }
           finally
           {
