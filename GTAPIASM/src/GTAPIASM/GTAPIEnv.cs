@@ -3790,8 +3790,7 @@ namespace GTAPIASM
                 GTAPIEnv.g_Env.On_SIPMsg(gtapiEvent.ChanID, gtapiEvent.Param0, Convert.ToUInt16(gtapiEvent.Param1), gtapiEvent.Param2, Convert.ToUInt16(gtapiEvent.Param3), gtapiEvent.Param4, Convert.ToInt32(gtapiEvent.Param5));
                 break;
             }
-            DateTime dateTime = DateTime.Now;
-            TimeSpan timeSpan = dateTime - handlerStart;
+            TimeSpan timeSpan = DateTime.Now - handlerStart;
             if (timeSpan.TotalSeconds > 2.0)
               this.LOG_Trace(1, "GTAPIASM::ProcessGTAPIEvent spent " + timeSpan.TotalSeconds.ToString() + " seconds on event " + gtapiEvent.EventID.ToString() + " channel id " + gtapiEvent.ChanID.ToString());
           }
