@@ -116,7 +116,6 @@ namespace GTAPIASM
 				gae = evtQ.Dequeue();
 				if(gae==null) continue;
 
-				DateTime dt = DateTime.Now;
 				switch(gae.EventID)
 				{
 					case 0:	//GTAPIevent_ClientAccepted=0,	//LinP1=hSocket, LinP2=nEventCBData
@@ -381,7 +380,6 @@ namespace GTAPIASM
 				gae = evtQ.Dequeue();
 				if(gae==null) continue;
 
-				DateTime dt = DateTime.Now;
 				switch(gae.EventID)
 				{
 					case 0:	//GTAPIevent_ClientAccepted=0,	//LinP1=hSocket, LinP2=nEventCBData
