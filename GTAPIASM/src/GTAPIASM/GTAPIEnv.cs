@@ -2553,17 +2553,11 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        // The queue reference is taken once and used for both Enter and Exit. Exit then releases
-        // the same object even if the field is reassigned in between.
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        // lock takes the queue reference once, so it releases the same object even if the field
+        // is reassigned in between.
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2584,15 +2578,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2607,15 +2595,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2628,15 +2610,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2652,15 +2628,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2675,15 +2645,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2698,15 +2662,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2722,15 +2680,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2745,15 +2697,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2770,15 +2716,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2793,15 +2733,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2819,15 +2753,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2844,15 +2772,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2866,15 +2788,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2888,15 +2804,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2913,15 +2823,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2938,15 +2842,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -2959,15 +2857,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3037,15 +2929,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3071,15 +2957,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3110,15 +2990,9 @@ namespace GTAPIASM
         // gets a string back.
         if (GTAPIEnv.g_Env != null)
         {
-          Queue<GTAPI_Event> eventQueue;
-          Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-          try
+          lock (GTAPIEnv.g_Env.m_eventQueue)
           {
             GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-          }
-          finally
-          {
-            Monitor.Exit(eventQueue);
           }
         }
         return "sip:undefined";
@@ -3142,15 +3016,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3165,15 +3033,9 @@ namespace GTAPIASM
         gtapiEvent.Param1 = regtime.ToString();
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3189,15 +3051,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3215,15 +3071,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3240,15 +3090,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3262,15 +3106,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3284,15 +3122,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3306,15 +3138,9 @@ namespace GTAPIASM
         gtapiEvent.Param1 = fn;
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3330,15 +3156,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3353,15 +3173,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3377,15 +3191,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3398,15 +3206,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3418,15 +3220,9 @@ namespace GTAPIASM
         gtapiEvent.Param0 = freq.ToString();
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3439,15 +3235,9 @@ namespace GTAPIASM
         gtapiEvent.Param1 = msg_txt;
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3465,15 +3255,9 @@ namespace GTAPIASM
         gtapiEvent.Param5 = len.ToString();
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3497,15 +3281,9 @@ namespace GTAPIASM
         };
         if (GTAPIEnv.g_Env == null)
           return;
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = GTAPIEnv.g_Env.m_eventQueue);
-        try
+        lock (GTAPIEnv.g_Env.m_eventQueue)
         {
           GTAPIEnv.g_Env.m_eventQueue.Enqueue(gtapiEvent);
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
       }
 
@@ -3639,9 +3417,8 @@ namespace GTAPIASM
         // before any handler runs. This lets handlers call into the engine, and lets native
         // threads keep enqueuing, without waiting on this thread.
         Queue<GTAPI_Event> localQueue = new Queue<GTAPI_Event>();
-        Queue<GTAPI_Event> eventQueue;
-        Monitor.Enter(eventQueue = this.m_eventQueue);
-        try
+        Queue<GTAPI_Event> eventQueue = this.m_eventQueue;
+        lock (eventQueue)
         {
           while (this.m_eventQueue.Count > 0)
           {
@@ -3650,10 +3427,6 @@ namespace GTAPIASM
             if (gtapiEvent != null)
               localQueue.Enqueue(gtapiEvent);
           }
-        }
-        finally
-        {
-          Monitor.Exit(eventQueue);
         }
         try
         {
@@ -3800,17 +3573,12 @@ namespace GTAPIASM
         {
           // A handler threw. The events drained with it but not yet raised go back to the front of
           // the shared queue, so the next call raises them, and the exception goes on to the caller.
-          Monitor.Enter(eventQueue);
-          try
+          lock (eventQueue)
           {
             while (eventQueue.Count > 0)
               localQueue.Enqueue(eventQueue.Dequeue());
             while (localQueue.Count > 0)
               eventQueue.Enqueue(localQueue.Dequeue());
-          }
-          finally
-          {
-            Monitor.Exit(eventQueue);
           }
           throw;
         }
